@@ -6,6 +6,30 @@ using System.Threading;
 
 namespace 四光束熔接系统
 {
+    /// <summary>
+    /// 轴状态事件类型
+    /// </summary>
+    internal enum AxisStatusEventType
+    {
+        RunningEvent,
+        PositiveLimitEvent,
+        NegativeLimitEvent,
+        LeftPositiveLimitEvent,
+        LeftNegativeLimitEvent,
+        StopEvent,
+    }
+
+    /// <summary>
+    /// 控制卡指令出错异常，消息含指令名和错误码
+    /// </summary>
+    public class GtsException : Exception
+    {
+        public GtsException(short errorCode, string command)
+            : base(string.Format("{0} 执行失败，错误码：{1}", command, errorCode))
+        {
+        }
+    }
+
     internal class AxisStatusChangedEventArgs : EventArgs
     {
         public short AxisNo { get; }

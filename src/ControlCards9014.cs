@@ -5,6 +5,17 @@ using Pci9014;
 
 namespace 四光束熔接系统
 {
+    /// <summary>
+    /// 9014控制卡指令出错异常，消息含指令名和错误码
+    /// </summary>
+    public class CardException : Exception
+    {
+        public CardException(short errorCode, string command)
+            : base(string.Format("{0} 执行失败，错误码：{1}", command, errorCode))
+        {
+        }
+    }
+
     internal class ControlCards9014 : IDisposable
     {
         public event EventHandler<AxisStatusChangedEventArgs_9014> AxisStatusChangedEvent;

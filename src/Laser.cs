@@ -4,6 +4,20 @@ using gts;
 namespace 四光束熔接系统
 {
     /// <summary>
+    /// 激光参数
+    /// </summary>
+    public struct LaserPrm
+    {
+        public short laserMode;
+        public short laserPowerMode;
+        public double maxValue;
+        public double minValue;
+        public short delayMode;
+        public double outFrq;
+        public double outPutCmd;
+    }
+
+    /// <summary>
     /// 激光类
     /// 用于激光器的初始化，控制激光器开启关闭
     /// </summary>

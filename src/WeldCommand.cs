@@ -1,5 +1,3 @@
-using ControlCard;
-using ControlCards9014;
 using System;
 using System.Collections.Generic;
 using System.Threading;

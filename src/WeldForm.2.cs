@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
 
-using DVPCameraCSLib;
 
-using DataAcquisition;
 
 
 namespace 四光束熔接系统

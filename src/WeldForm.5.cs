@@ -1,11 +1,7 @@
-using ControlCard;
-using ControlCards9014;
-using DVPCameraDotNetCS;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
-using static ControlCard.Altec;
 
 namespace 四光束熔接系统
 {
@@ -53,8 +49,8 @@ namespace 四光束熔接系统
         /// CloseLaser steps.
         /// </summary>
         public static Laser laser = new Laser(1);     
-        private static int cardIdLeft = AllCards9014.CardId[1];
-        private static int cardIdRight = AllCards9014.CardId[0];
+        private static int cardIdLeft = ControlCards9014.AllCards9014.CardId[1];
+        private static int cardIdRight = ControlCards9014.AllCards9014.CardId[0];
     }
 
     static class Program

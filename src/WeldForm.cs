@@ -161,6 +161,8 @@ namespace 四光束熔接系统
         private TableLayoutPanel tableLayoutPanel15;
         private TextBox tbSpace;
         private Button btnExcuteSpace;
+        private Button btnSpaceUp;
+        private Button btnSpaceDown;
         private TableLayoutPanel tableLayoutPanel16;
         private Button btnSeparate;
         private Button btnAllRight;
@@ -306,6 +308,39 @@ namespace 四光束熔接系统
             cameraPreviewY.TabIndex = textBox2.TabIndex;
             panelY.Controls.Remove(textBox2);
             this.DoubleBuffered = true;
+
+            //创建两个Z轴和八个夹具轴（一个脉冲0.5um，即每mm 2000个脉冲）
+            axisFixtrueLeft = ControlCard.CreateAxis(1, 1, 100, (int)(distToPos * 1000));
+            axisFixtrueRight = ControlCard.CreateAxis(2, 2, 100, (int)(distToPos * 1000));
+            fixtrueLeft1 = ControlCards9014.CreateAxis9014(cardIdLeft * 4 + 0, 500, 20000, 100000, 0, 0, 0);
+            fixtrueLeft2 = ControlCards9014.CreateAxis9014(cardIdLeft * 4 + 1, 500, 20000, 100000, 0, 0, 0);
+            fixtrueLeft3 = ControlCards9014.CreateAxis9014(cardIdLeft * 4 + 2, 500, 20000, 100000, 0, 0, 0);
+            fixtrueLeft4 = ControlCards9014.CreateAxis9014(cardIdLeft * 4 + 3, 500, 20000, 100000, 0, 0, 0);
+            fixtrueRight1 = ControlCards9014.CreateAxis9014(cardIdRight * 4 + 0, 500, 20000, 100000, 0, 0, 0);
+            fixtrueRight2 = ControlCards9014.CreateAxis9014(cardIdRight * 4 + 1, 500, 20000, 100000, 0, 0, 0);
+            fixtrueRight3 = ControlCards9014.CreateAxis9014(cardIdRight * 4 + 2, 500, 20000, 100000, 0, 0, 0);
+            fixtrueRight4 = ControlCards9014.CreateAxis9014(cardIdRight * 4 + 3, 500, 20000, 100000, 0, 0, 0);
+
+            //限位报警：到达限位时置标志为false并提示，离开限位时置true
+            axisFixtrueLeft.AxisPositiveLimit += (s, e) => { aflZ = false; lbLimit.Text = "左Z轴到达正限位！"; };
+            axisFixtrueLeft.AxisNegativeLimit += (s, e) => { aflZ = false; lbLimit.Text = "左Z轴到达负限位！"; };
+            axisFixtrueLeft.AxisLeftPositiveLimit += (s, e) => aflZ = true;
+            axisFixtrueLeft.AxisLeftNegativeLimit += (s, e) => aflZ = true;
+            axisFixtrueRight.AxisPositiveLimit += (s, e) => { afrZ = false; lbLimit.Text = "右Z轴到达正限位！"; };
+            axisFixtrueRight.AxisNegativeLimit += (s, e) => { afrZ = false; lbLimit.Text = "右Z轴到达负限位！"; };
+            axisFixtrueRight.AxisLeftPositiveLimit += (s, e) => afrZ = true;
+            axisFixtrueRight.AxisLeftNegativeLimit += (s, e) => afrZ = true;
+            string[] fixtrueNames = { "Y", "X", "Y1", "X1" };
+            CardAxis9014[] fixtruesLeft = { fixtrueLeft1, fixtrueLeft2, fixtrueLeft3, fixtrueLeft4 };
+            CardAxis9014[] fixtruesRight = { fixtrueRight1, fixtrueRight2, fixtrueRight3, fixtrueRight4 };
+            for (int i = 0; i < 4; i++)
+            {
+                string name = fixtrueNames[i];
+                fixtruesLeft[i].AxisLimit += (s, e) => { aflXY = false; lbLimit.Text = "左" + name + "夹具到达限位！"; };
+                fixtruesRight[i].AxisLimit += (s, e) => { afrXY = false; lbLimit.Text = "右" + name + "夹具到达限位！"; };
+            }
+            fixtrueLeft1.AxisLeftLimit += (s, e) => aflXY = true;
+            fixtrueRight1.AxisLeftLimit += (s, e) => afrXY = true;
         }
 
         private bool aflZ = false, aflXY = false, afrZ = false, afrXY = false;
@@ -313,6 +348,11 @@ namespace 四光束熔接系统
         {
             CenterOffsetForm offsetForm = new CenterOffsetForm();
             offsetForm.ShowDialog();
+        }
+
+        private void DeviceInitialToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ControlCardInitial();
         }
 
         private void CameraSetToolStripMenuItem_Click(object sender, EventArgs e)
