@@ -62,8 +62,9 @@ namespace gts
             public TTrapPrm TrapPrm;
             public TJogPrm JogPrm;
             public List<double[]> PtPoints = new List<double[]>();
-            public bool PosLimitOn;
-            public bool NegLimitOn;
+            // Travel limits act from the start (after GT_Reset too) until GT_LmtsOff.
+            public bool PosLimitOn = true;
+            public bool NegLimitOn = true;
             public int LatchedSts;
             public bool AlarmOff;
             public bool StepPulse;
