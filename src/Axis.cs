@@ -398,15 +398,15 @@ namespace 四光束熔接系统
             Commandhandler("GT_GetDi", returnval);
             // The target is absolute, on the side away from an active limit. If both limits are
             // active, the negative check runs last and +dist wins.
-            if ((di_p & (1 << AxisMask)) != 0 || (di_n & (1 << AxisMask)) != 0)
+            if ((di_p & AxisMask) != 0 || (di_n & AxisMask) != 0)
             {
-                if ((di_p & (1 << AxisMask)) != 0)
+                if ((di_p & AxisMask) != 0)
                 {
                     returnval = mc.GT_SetPos(AxisNo, 0 - dist);
                     Commandhandler("GT_SetPos", returnval);
                 }
 
-                if ((di_n & (1 << AxisMask)) != 0)
+                if ((di_n & AxisMask) != 0)
                 {
                     returnval = mc.GT_SetPos(AxisNo, dist);
                     Commandhandler("GT_SetPos", returnval);

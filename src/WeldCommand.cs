@@ -314,10 +314,12 @@ namespace 四光束熔接系统
     public class AlignXY : WeldCommand
     {   
         /// <summary>
-        /// commandName is not set, so this step's name stays null.
+        /// The name must match the command list entry: the editor lists steps by commandName, and
+        /// a list box refuses a null item.
         /// </summary>
         public AlignXY()
         {
+            commandName = "XY 对齐";
         }
 
         public override void Excute()

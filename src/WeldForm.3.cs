@@ -470,7 +470,7 @@ namespace 四光束熔接系统
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 //获取选择的文件名
-                string fileName = dialog.FileName.Split('\\').Last();
+                string fileName = Path.GetFileName(dialog.FileName);
 
                 // 以读的方式打开指定的文件
                 FileStream fileStream = new FileStream(dialog.FileName, FileMode.Open);

@@ -174,7 +174,7 @@ namespace 四光束熔接系统
         private TableLayoutPanel tableLayoutPanel20;
         private ComboBox cbWeldProgram3;
         private Button btnWeld3;
-        public TextBox tbWeldMessage;
+        public MessageTextBox tbWeldMessage;
         private TableLayoutPanel tableLayoutPanel19;
         private Button btnWeld2;
         private ComboBox cbWeldProgram2;

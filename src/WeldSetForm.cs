@@ -26,6 +26,11 @@ namespace 四光束熔接系统
         /// Reassigned on each copy and only used inside btnCopy_Click.
         /// </summary>
         WeldProgarm copy_weldProgarm = new WeldProgarm();
+
+        /// <summary>
+        /// Set while the parameter grid is refilled for a selected command or step.
+        /// </summary>
+        bool filling;
         public WeldSetForm()
         {
             InitializeComponent();
@@ -602,6 +607,7 @@ namespace 四光束熔接系统
                 //选择项后释放步骤项的选择
                 WeldStepList.ClearSelected();
                 //清空参数设置显示
+                filling = true;
                 WeldSet.Rows.Clear();
                 //根据不同的操作执行不同的操作
                 string s = WeldCommandList.Items[opIndex] as string;
@@ -663,6 +669,7 @@ namespace 四光束熔接系统
                         break;
                 }
                 WeldSet.ClearSelection();
+                filling = false;
             }
         }
 
@@ -673,6 +680,12 @@ namespace 四光束熔接系统
         /// <param name="e"></param>
         private void WeldSet_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono raises CellValueChanged for the values given to Rows.Add; those fills are not
+            // edits.
+            if (filling)
+            {
+                return;
+            }
             //更改熔接指令设置
             int commandIndex = WeldCommandList.SelectedIndex;
             int opIndex = WeldStepList.SelectedIndex;
@@ -748,7 +761,12 @@ namespace 四光束熔接系统
                         {
                             volatge = Math.Round(volatge);
                         }
-                        WeldSet.CurrentCell.Value = volatge;
+                        // Mono raises CellValueChanged for an unchanged value too, so only a
+                        // changed value is written back.
+                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != volatge)
+                        {
+                            WeldSet.CurrentCell.Value = volatge;
+                        }
                     }
                     catch (Exception)
                     {
@@ -776,7 +794,12 @@ namespace 四光束熔接系统
                         {
                             volatge = Math.Round(volatge);
                         }
-                        WeldSet.CurrentCell.Value = volatge;
+                        // Mono raises CellValueChanged for an unchanged value too, so only a
+                        // changed value is written back.
+                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != volatge)
+                        {
+                            WeldSet.CurrentCell.Value = volatge;
+                        }
                     }
                     catch (Exception)
                     {
@@ -924,6 +947,11 @@ namespace 四光束熔接系统
         private void cbWeldProgram_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = cbWeldProgram.SelectedIndex;
+            // Mono clears the selection (index -1) when the selected entry is removed.
+            if (index == -1)
+            {
+                return;
+            }
             // Relies on the combo box and weldProgarms_list being index-parallel, so index must be
             // a valid list position.
             select_weldProgarm = weldProgarms_list[index];
@@ -965,6 +993,7 @@ namespace 四光束熔接系统
                 WeldCommandList.ClearSelected();
                 //根据选中的操作对应显示参数修改情况
                 string commandName = select_weldProgarm.ProgramSteps[opIndex].commandName;
+                filling = true;
                 WeldSet.Rows.Clear();
                 DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                 string[] choostStr = { "True", "False" };
@@ -1047,6 +1076,7 @@ namespace 四光束熔接系统
                         break;
                 }
                 WeldSet.ClearSelection();
+                filling = false;
             }
         }
     }
