@@ -30,7 +30,7 @@ namespace 四光束熔接系统
         {
             this.btnLeft = new System.Windows.Forms.Button();
             this.btnRight = new System.Windows.Forms.Button();
-            this.lblStatus = new System.Windows.Forms.Label();
+            this.lblStatus = new UiLabel();
             this.SuspendLayout();
             // 
             // btnLeft
@@ -83,6 +83,6 @@ namespace 四光束熔接系统
 
         private System.Windows.Forms.Button btnLeft;
         private System.Windows.Forms.Button btnRight;
-        private System.Windows.Forms.Label lblStatus;
+        private UiLabel lblStatus;
     }
 }

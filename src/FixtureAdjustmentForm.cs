@@ -50,7 +50,8 @@ namespace 四光束熔接系统
             {
                 axis.HomeMove();
             }
-            //等待四个轴都回零完成
+            //等待四个轴都回零完成（先等回零线程开始运动，免得还停在原点的轴被当作已回零）
+            Thread.Sleep(500);
             while (true)
             {
                 bool homed = true;

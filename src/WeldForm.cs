@@ -174,7 +174,7 @@ namespace 四光束熔接系统
         private TableLayoutPanel tableLayoutPanel20;
         private ComboBox cbWeldProgram3;
         private Button btnWeld3;
-        public MessageTextBox tbWeldMessage;
+        public UiTextBox tbWeldMessage;
         private TableLayoutPanel tableLayoutPanel19;
         private Button btnWeld2;
         private ComboBox cbWeldProgram2;
@@ -252,7 +252,7 @@ namespace 四光束熔接系统
         private TextBox tbWeldOffset;
         private Label label20;
         private Button btnRegularWeld;
-        private Label lbLimit;
+        private UiLabel lbLimit;
         private System.Windows.Forms.Timer timerLimit;
         private TextBox tbCleanPower;
         private Label label21;
@@ -322,14 +322,15 @@ namespace 四光束熔接系统
             fixtrueRight4 = ControlCards9014.CreateAxis9014(cardIdRight * 4 + 3, 500, 20000, 100000, 0, 0, 0);
 
             //限位报警：到达限位时置标志为false并提示，离开限位时置true
+            //每次轮询先发正限位事件再发负限位事件：上一次轮询两个限位都不在时才置true
             axisFixtrueLeft.AxisPositiveLimit += (s, e) => { aflZ = false; lbLimit.Text = "左Z轴到达正限位！"; };
-            axisFixtrueLeft.AxisNegativeLimit += (s, e) => { aflZ = false; lbLimit.Text = "左Z轴到达负限位！"; };
-            axisFixtrueLeft.AxisLeftPositiveLimit += (s, e) => aflZ = true;
-            axisFixtrueLeft.AxisLeftNegativeLimit += (s, e) => aflZ = true;
+            axisFixtrueLeft.AxisNegativeLimit += (s, e) => { aflZn = true; aflZ = false; lbLimit.Text = "左Z轴到达负限位！"; };
+            axisFixtrueLeft.AxisLeftPositiveLimit += (s, e) => aflZ = !aflZn;
+            axisFixtrueLeft.AxisLeftNegativeLimit += (s, e) => aflZn = false;
             axisFixtrueRight.AxisPositiveLimit += (s, e) => { afrZ = false; lbLimit.Text = "右Z轴到达正限位！"; };
-            axisFixtrueRight.AxisNegativeLimit += (s, e) => { afrZ = false; lbLimit.Text = "右Z轴到达负限位！"; };
-            axisFixtrueRight.AxisLeftPositiveLimit += (s, e) => afrZ = true;
-            axisFixtrueRight.AxisLeftNegativeLimit += (s, e) => afrZ = true;
+            axisFixtrueRight.AxisNegativeLimit += (s, e) => { afrZn = true; afrZ = false; lbLimit.Text = "右Z轴到达负限位！"; };
+            axisFixtrueRight.AxisLeftPositiveLimit += (s, e) => afrZ = !afrZn;
+            axisFixtrueRight.AxisLeftNegativeLimit += (s, e) => afrZn = false;
             string[] fixtrueNames = { "Y", "X", "Y1", "X1" };
             CardAxis9014[] fixtruesLeft = { fixtrueLeft1, fixtrueLeft2, fixtrueLeft3, fixtrueLeft4 };
             CardAxis9014[] fixtruesRight = { fixtrueRight1, fixtrueRight2, fixtrueRight3, fixtrueRight4 };
@@ -344,6 +345,7 @@ namespace 四光束熔接系统
         }
 
         private bool aflZ = false, aflXY = false, afrZ = false, afrXY = false;
+        private bool aflZn = false, afrZn = false;//Z轴是否停在负限位
         private void CenterOffsetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CenterOffsetForm offsetForm = new CenterOffsetForm();
