@@ -17,25 +17,24 @@ namespace 四光束熔接系统
 
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            lblStatus.Text = "左侧夹具调整中…";
-            CardAxis9014[] axes = { WeldForm.fixtrueLeft1, WeldForm.fixtrueLeft2, WeldForm.fixtrueLeft3, WeldForm.fixtrueLeft4 };
-            Thread th = new Thread(() =>
-            {
-                AdjustFixture(axes, WeldForm.fixtureLeftPos);
-                lblStatus.Text = "左侧夹具调整完成";
-            });
-            th.IsBackground = true;
-            th.Start();
+            StartAdjust("左侧", new[] { WeldForm.fixtrueLeft1, WeldForm.fixtrueLeft2, WeldForm.fixtrueLeft3, WeldForm.fixtrueLeft4 }, WeldForm.fixtureLeftPos);
         }
 
         private void btnRight_Click(object sender, EventArgs e)
         {
-            lblStatus.Text = "右侧夹具调整中…";
-            CardAxis9014[] axes = { WeldForm.fixtrueRight1, WeldForm.fixtrueRight2, WeldForm.fixtrueRight3, WeldForm.fixtrueRight4 };
+            StartAdjust("右侧", new[] { WeldForm.fixtrueRight1, WeldForm.fixtrueRight2, WeldForm.fixtrueRight3, WeldForm.fixtrueRight4 }, WeldForm.fixtureRightPos);
+        }
+
+        /// <summary>
+        /// 在工作线程中调整一侧的四个夹具，完成后在窗口中提示
+        /// </summary>
+        private void StartAdjust(string side, CardAxis9014[] axes, int pos)
+        {
+            lblStatus.Text = side + "夹具调整中…";
             Thread th = new Thread(() =>
             {
-                AdjustFixture(axes, WeldForm.fixtureRightPos);
-                lblStatus.Text = "右侧夹具调整完成";
+                AdjustFixture(axes, pos);
+                lblStatus.Text = side + "夹具调整完成";
             });
             th.IsBackground = true;
             th.Start();

@@ -12,23 +12,8 @@ namespace 四光束熔接系统
     {
         public override string Text
         {
-            get
-            {
-                if (InvokeRequired)
-                {
-                    return (string)Invoke((Func<string>)(() => base.Text));
-                }
-                return base.Text;
-            }
-            set
-            {
-                if (InvokeRequired)
-                {
-                    Invoke((Action)(() => base.Text = value));
-                    return;
-                }
-                base.Text = value;
-            }
+            get { return UiThread.Run(this, () => base.Text); }
+            set { UiThread.Run(this, () => base.Text = value); }
         }
     }
 
@@ -39,23 +24,19 @@ namespace 四光束熔接系统
     {
         public override string Text
         {
-            get
-            {
-                if (InvokeRequired)
-                {
-                    return (string)Invoke((Func<string>)(() => base.Text));
-                }
-                return base.Text;
-            }
-            set
-            {
-                if (InvokeRequired)
-                {
-                    Invoke((Action)(() => base.Text = value));
-                    return;
-                }
-                base.Text = value;
-            }
+            get { return UiThread.Run(this, () => base.Text); }
+            set { UiThread.Run(this, () => base.Text = value); }
+        }
+    }
+
+    internal static class UiThread
+    {
+        /// <summary>
+        /// Runs func on the thread that owns the control.
+        /// </summary>
+        public static T Run<T>(Control control, Func<T> func)
+        {
+            return control.InvokeRequired ? (T)control.Invoke(func) : func();
         }
     }
 }

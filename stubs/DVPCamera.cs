@@ -199,6 +199,25 @@ namespace DVPCameraType
             return dvpStatus.DVP_STATUS_OK;
         }
 
+        /// <summary>
+        /// Sets one value of an open camera when it is valid, and logs it ({0} name, {1} value).
+        /// </summary>
+        static dvpStatus Set(uint handle, bool valid, Action<Camera> set, string format, object value)
+        {
+            Camera cam = Find(handle);
+            if (cam == null)
+            {
+                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
+            }
+            if (!valid)
+            {
+                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
+            }
+            set(cam);
+            Console.Error.WriteLine("dvp: {0} " + format, cam.Name, value);
+            return dvpStatus.DVP_STATUS_OK;
+        }
+
         static Camera Find(uint handle)
         {
             lock (sync)
@@ -509,18 +528,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetExposure(uint handle, double exposure)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (exposure < 0)
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.Exposure = exposure;
-            Console.Error.WriteLine("dvp: {0} exposure {1} us", cam.Name, exposure);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, exposure >= 0, cam => cam.Exposure = exposure, "exposure {1} us", exposure);
         }
 
         public static dvpStatus dvpGetAnalogGain(uint handle, ref float gain)
@@ -536,18 +544,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetAnalogGain(uint handle, float gain)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (gain < 1 || gain > 8)
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.AnalogGain = gain;
-            Console.Error.WriteLine("dvp: {0} analog gain {1}", cam.Name, gain);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, gain >= 1 && gain <= 8, cam => cam.AnalogGain = gain, "analog gain {1}", gain);
         }
 
         public static dvpStatus dvpGetAeOperation(uint handle, ref dvpAeOperation operation)
@@ -563,18 +560,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetAeOperation(uint handle, dvpAeOperation operation)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (!Enum.IsDefined(typeof(dvpAeOperation), operation))
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.AeOperation = operation;
-            Console.Error.WriteLine("dvp: {0} AE operation {1}", cam.Name, operation);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, Enum.IsDefined(typeof(dvpAeOperation), operation), cam => cam.AeOperation = operation, "AE operation {1}", operation);
         }
 
         public static dvpStatus dvpGetAeMode(uint handle, ref dvpAeMode mode)
@@ -590,18 +576,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetAeMode(uint handle, dvpAeMode mode)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (!Enum.IsDefined(typeof(dvpAeMode), mode))
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.AeMode = mode;
-            Console.Error.WriteLine("dvp: {0} AE mode {1}", cam.Name, mode);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, Enum.IsDefined(typeof(dvpAeMode), mode), cam => cam.AeMode = mode, "AE mode {1}", mode);
         }
 
         public static dvpStatus dvpGetAeTarget(uint handle, ref int target)
@@ -617,18 +592,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetAeTarget(uint handle, int target)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (target < 0 || target > 255)
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.AeTarget = target;
-            Console.Error.WriteLine("dvp: {0} AE target {1}", cam.Name, target);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, target >= 0 && target <= 255, cam => cam.AeTarget = target, "AE target {1}", target);
         }
 
         public static dvpStatus dvpGetAntiFlick(uint handle, ref dvpAntiFlick antiFlick)
@@ -644,18 +608,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpSetAntiFlick(uint handle, dvpAntiFlick antiFlick)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            if (!Enum.IsDefined(typeof(dvpAntiFlick), antiFlick))
-            {
-                return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
-            }
-            cam.AntiFlick = antiFlick;
-            Console.Error.WriteLine("dvp: {0} anti-flicker {1}", cam.Name, antiFlick);
-            return dvpStatus.DVP_STATUS_OK;
+            return Set(handle, Enum.IsDefined(typeof(dvpAntiFlick), antiFlick), cam => cam.AntiFlick = antiFlick, "anti-flicker {1}", antiFlick);
         }
 
         // The settings as "key=value" lines.

@@ -150,18 +150,7 @@ namespace gts
 
         public static short GT_AlarmOff(short axis)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.AlarmOff = true;
-                Log("axis {0} alarm off", axis);
-                return 0;
-            }
+            return OnAxis(axis, a => a.AlarmOff = true, "axis {0} alarm off", axis);
         }
 
         /// <summary>
@@ -179,50 +168,17 @@ namespace gts
 
         public static short GT_StepPulse(short axis)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.StepPulse = true;
-                Log("axis {0} step/pulse output", axis);
-                return 0;
-            }
+            return OnAxis(axis, a => a.StepPulse = true, "axis {0} step/pulse output", axis);
         }
 
         public static short GT_EncOff(short axis)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.EncOff = true;
-                Log("axis {0} encoder off", axis);
-                return 0;
-            }
+            return OnAxis(axis, a => a.EncOff = true, "axis {0} encoder off", axis);
         }
 
         public static short GT_AxisOn(short axis)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.AxisOn = true;
-                Log("axis {0} on", axis);
-                return 0;
-            }
+            return OnAxis(axis, a => a.AxisOn = true, "axis {0} on", axis);
         }
 
         public static short GT_ClrSts(short axis, short count)
@@ -277,93 +233,39 @@ namespace gts
 
         public static short GT_PrfTrap(short axis)
         {
-            return SetMode(axis, Profile.Trap, "trap");
+            return OnAxis(axis, a => a.Mode = Profile.Trap, "axis {0} trap mode", axis);
         }
 
         public static short GT_PrfJog(short axis)
         {
-            return SetMode(axis, Profile.Jog, "jog");
+            return OnAxis(axis, a => a.Mode = Profile.Jog, "axis {0} jog mode", axis);
         }
 
         public static short GT_PrfPt(short axis, short mode)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.Mode = Profile.Pt;
-                a.PtMode = mode;
-                Log("axis {0} pt mode {1}", axis, mode);
-                return 0;
-            }
+            return OnAxis(axis, a => { a.Mode = Profile.Pt; a.PtMode = mode; }, "axis {0} pt mode {1}", axis, mode);
         }
 
         public static short GT_SetTrapPrm(short axis, ref TTrapPrm prm)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.TrapPrm = prm;
-                Log("axis {0} trap acc {1} dec {2}", axis, prm.acc, prm.dec);
-                return 0;
-            }
+            TTrapPrm p = prm;
+            return OnAxis(axis, a => a.TrapPrm = p, "axis {0} trap acc {1} dec {2}", axis, prm.acc, prm.dec);
         }
 
         public static short GT_SetJogPrm(short axis, ref TJogPrm prm)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.JogPrm = prm;
-                Log("axis {0} jog acc {1} dec {2}", axis, prm.acc, prm.dec);
-                return 0;
-            }
+            TJogPrm p = prm;
+            return OnAxis(axis, a => a.JogPrm = p, "axis {0} jog acc {1} dec {2}", axis, prm.acc, prm.dec);
         }
 
         public static short GT_SetVel(short axis, double vel)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.Vel = vel;
-                Log("axis {0} velocity {1} pulse/ms", axis, vel);
-                return 0;
-            }
+            return OnAxis(axis, a => a.Vel = vel, "axis {0} velocity {1} pulse/ms", axis, vel);
         }
 
         public static short GT_SetPos(short axis, int pos)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.PendingPos = pos;
-                Log("axis {0} target {1}", axis, pos);
-                return 0;
-            }
+            return OnAxis(axis, a => a.PendingPos = pos, "axis {0} target {1}", axis, pos);
         }
 
         /// <summary>
@@ -437,18 +339,7 @@ namespace gts
 
         public static short GT_PtClear(short axis, short fifo)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.PtPoints.Clear();
-                Log("axis {0} pt clear", axis);
-                return 0;
-            }
+            return OnAxis(axis, a => a.PtPoints.Clear(), "axis {0} pt clear", axis);
         }
 
         /// <summary>
@@ -515,19 +406,7 @@ namespace gts
 
         public static short GT_SetCaptureSense(short axis, short mode, short sense)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.CaptureSense = mode;
-                a.CaptureLevel = sense;
-                Log("axis {0} capture sense {1} level {2}", axis, mode, sense);
-                return 0;
-            }
+            return OnAxis(axis, a => { a.CaptureSense = mode; a.CaptureLevel = sense; }, "axis {0} capture sense {1} level {2}", axis, mode, sense);
         }
 
         /// <summary>
@@ -535,20 +414,7 @@ namespace gts
         /// </summary>
         public static short GT_SetCaptureMode(short axis, short mode)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.CaptureMode = mode;
-                a.CaptureStatus = 0;
-                a.CaptureValue = 0;
-                Log("axis {0} capture mode {1}", axis, mode);
-                return 0;
-            }
+            return OnAxis(axis, a => { a.CaptureMode = mode; a.CaptureStatus = 0; a.CaptureValue = 0; }, "axis {0} capture mode {1}", axis, mode);
         }
 
         public static short GT_GetCaptureStatus(short axis, out short status, out int value, short count, out uint clk)
@@ -820,6 +686,26 @@ namespace gts
             Console.Error.WriteLine("gts: " + string.Format(format, args));
         }
 
+        /// <summary>
+        /// Changes one axis under the lock, after bringing the axes up to now, and logs it; 1 for
+        /// an axis outside 1 to 8.
+        /// </summary>
+        private static short OnAxis(short axis, Action<AxisState> change, string format, params object[] args)
+        {
+            lock (sync)
+            {
+                Now();
+                AxisState a = Get(axis);
+                if (a == null)
+                {
+                    return 1;
+                }
+                change(a);
+                Log(format, args);
+                return 0;
+            }
+        }
+
         private static AxisState Get(short axis)
         {
             return axis >= 1 && axis <= AxisCount ? axes[axis - 1] : null;
@@ -842,41 +728,11 @@ namespace gts
 
         private static short SetLimits(short axis, short limitType, bool on)
         {
-            lock (sync)
+            return OnAxis(axis, a =>
             {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                if (limitType != 1)
-                {
-                    a.PosLimitOn = on;
-                }
-                if (limitType != 0)
-                {
-                    a.NegLimitOn = on;
-                }
-                Log("axis {0} limits {1} type {2}", axis, on ? "on" : "off", limitType);
-                return 0;
-            }
-        }
-
-        private static short SetMode(short axis, Profile mode, string name)
-        {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.Mode = mode;
-                Log("axis {0} {1} mode", axis, name);
-                return 0;
-            }
+                a.PosLimitOn = limitType != 1 ? on : a.PosLimitOn;
+                a.NegLimitOn = limitType != 0 ? on : a.NegLimitOn;
+            }, "axis {0} limits {1} type {2}", axis, on ? "on" : "off", limitType);
         }
 
         private static void StopAxis(AxisState a)

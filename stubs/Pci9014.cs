@@ -80,71 +80,22 @@ namespace Pci9014
 
         public static int p9014_set_t_profile(int axis, double startSpeed, double maxSpeed, double acc, double dec)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.StartSpeed = startSpeed;
-                a.MaxSpeed = maxSpeed;
-                a.Acc = acc;
-                a.Dec = dec;
-                Log("axis {0} profile start {1} max {2} pulse/s acc {3}", axis, startSpeed, maxSpeed, acc);
-                return 0;
-            }
+            return OnAxis(axis, a => { a.StartSpeed = startSpeed; a.MaxSpeed = maxSpeed; a.Acc = acc; a.Dec = dec; }, "axis {0} profile start {1} max {2} pulse/s acc {3}", axis, startSpeed, maxSpeed, acc);
         }
 
         public static int p9014_set_pls_outmode(int axis, int mode)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.PlsOutMode = mode;
-                Log("axis {0} pulse mode {1}", axis, mode);
-                return 0;
-            }
+            return OnAxis(axis, a => a.PlsOutMode = mode, "axis {0} pulse mode {1}", axis, mode);
         }
 
         public static int p9014_set_el_level(int axis, int level)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.ElLevel = level;
-                Log("axis {0} limit level {1}", axis, level);
-                return 0;
-            }
+            return OnAxis(axis, a => a.ElLevel = level, "axis {0} limit level {1}", axis, level);
         }
 
         public static int p9014_home_config(int axis, int mode, int level, int param)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                a.HomeMode = mode;
-                a.HomeLevel = level;
-                a.HomeParam = param;
-                Log("axis {0} home mode {1} level {2}", axis, mode, level);
-                return 0;
-            }
+            return OnAxis(axis, a => { a.HomeMode = mode; a.HomeLevel = level; a.HomeParam = param; }, "axis {0} home mode {1} level {2}", axis, mode, level);
         }
 
         /// <summary>
@@ -354,6 +305,26 @@ namespace Pci9014
         private static void Log(string format, params object[] args)
         {
             Console.Error.WriteLine("p9014: " + string.Format(format, args));
+        }
+
+        /// <summary>
+        /// Changes one axis under the lock, after bringing the axes up to now, and logs it; 1 for
+        /// an axis outside 0 to 7.
+        /// </summary>
+        private static int OnAxis(int axis, Action<AxisState> change, string format, params object[] args)
+        {
+            lock (sync)
+            {
+                Now();
+                AxisState a = Get(axis);
+                if (a == null)
+                {
+                    return 1;
+                }
+                change(a);
+                Log(format, args);
+                return 0;
+            }
         }
 
         private static AxisState Get(int axis)

@@ -67,14 +67,6 @@ namespace 四光束熔接系统.Tests
             return e;
         }
 
-        static int Count(string message)
-        {
-            lock (App.Messages)
-            {
-                return App.Messages.FindAll(m => m == message).Count;
-            }
-        }
-
         static T Ctl<T>(string name, object dlg) => App.Get<T>(name, dlg);
 
         static Color Fore(string label) => App.Ui(() => App.Get<Label>(label).ForeColor);
@@ -252,31 +244,26 @@ namespace 四光束熔接系统.Tests
         {
             App.Start();
             // 桩卡不能读回输出字，核对它写输出时的日志
-            TextWriter old = Console.Error;
-            var log = new StringWriter();
-            Console.SetError(TextWriter.Synchronized(log));
             try
             {
                 WeldForm.cameraX.SetExposure(12000);
                 WeldForm.cameraY.SetExposure(13000);
-                App.Call("btnCloseLed_Click");
+                string off = App.Log(() => App.Call("btnCloseLed_Click"));
                 Assert.False(App.Ui(() => App.Form.timer1.Enabled));
                 Assert.Equal(12000, WeldForm.cameraExposureX);
                 Assert.Equal(13000, WeldForm.cameraExposureY);
                 Assert.Equal(30000, Exposure(WeldForm.cameraX));
                 Assert.Equal(30000, Exposure(WeldForm.cameraY));
-                int off = log.ToString().IndexOf("gts: do type 12 bit 2 = 1");
-                Assert.True(off >= 0);
+                Assert.Contains("gts: do type 12 bit 2 = 1", off);
 
-                App.Call("btnOpenLed_Click");
+                string on = App.Log(() => App.Call("btnOpenLed_Click"));
                 Assert.True(App.Ui(() => App.Form.timer1.Enabled));
                 Assert.Equal(12000, Exposure(WeldForm.cameraX));
                 Assert.Equal(13000, Exposure(WeldForm.cameraY));
-                Assert.True(log.ToString().IndexOf("gts: do type 12 bit 2 = 0", off) > off);
+                Assert.Contains("gts: do type 12 bit 2 = 0", on);
             }
             finally
             {
-                Console.SetError(old);
                 App.Ui(() => App.Form.timer1.Start());
             }
         }
@@ -384,10 +371,10 @@ namespace 四光束熔接系统.Tests
                 string ini = Path.Combine(App.Dir, "offset.ini");
                 string before = File.ReadAllText(ini);
                 double lens = WeldForm.lens;
-                int shown = Count("请输入数字！");
+                int shown = App.Shown("请输入数字！");
                 App.SetText("tbLens", "abc", dlg);
                 App.Call("btnConfirm_Click", target: dlg);
-                App.WaitUntil(() => Count("请输入数字！") > shown);
+                App.WaitUntil(() => App.Shown("请输入数字！") > shown);
                 Assert.Equal(lens, WeldForm.lens);
                 Assert.Equal(before, File.ReadAllText(ini));
             }
@@ -429,10 +416,10 @@ namespace 四光束熔接系统.Tests
                 App.CallAsync("CenterOffsetToolStripMenuItem_Click");
                 dlg = App.Dialog<CenterOffsetForm>();
                 Assert.Equal("10", App.Text("tbOffsetXX", dlg));
-                int shown = Count("请输入数字！");
+                int shown = App.Shown("请输入数字！");
                 App.SetText("tbOffsetYX", "1.5", dlg);
                 App.Call("btnConfirm_Click", target: dlg);
-                App.WaitUntil(() => Count("请输入数字！") > shown);
+                App.WaitUntil(() => App.Shown("请输入数字！") > shown);
                 Assert.Equal(new[] { 10, -6, 4, 8 }, WeldForm.offsetDist);
                 Assert.Equal((float)(-6 * lens / 2), Y.offsetX);
                 Assert.Equal("10,-6,4,8," + lens, File.ReadAllText(ini).Trim());

@@ -396,23 +396,6 @@ namespace 四光束熔接系统.Tests
             return word;
         }
 
-        /// <summary>Runs an action and returns what the stand-ins logged meanwhile.</summary>
-        static string Log(Action action)
-        {
-            TextWriter old = Console.Error;
-            var w = new StringWriter();
-            Console.SetError(w);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Console.SetError(old);
-            }
-            return w.ToString();
-        }
-
         // 任务24：CardAxis9014 的 SetVel、PointMove、GetCurVel、GetPos、SetHome
         [Fact]
         public void FixtureAxisSetsSpeedMovesAndReadsBack()
@@ -439,7 +422,7 @@ namespace 四光束熔接系统.Tests
                 fx.GetCurVel();
                 Assert.Equal(0, fx.CurVel);
                 // SetHome：卡上原点配置的电平写成 0
-                Assert.Contains("p9014: axis " + n + " home mode 0 level 0", Log(fx.SetHome));
+                Assert.Contains("p9014: axis " + n + " home mode 0 level 0", App.Log(fx.SetHome));
                 fx.PointMove(-1000);
                 App.WaitUntil(() => Moving(n) == 0, 5000);
                 fx.GetPos();

@@ -74,12 +74,30 @@ namespace 四光束熔接系统.Tests
             WaitUntil(() => { lock (Messages) { return Messages.Contains(text); } }, ms);
         }
 
-        public static void ClearMessages()
+        /// <summary>How many message boxes (with this text, or any) have been shown so far.</summary>
+        public static int Shown(string text = null)
         {
             lock (Messages)
             {
-                Messages.Clear();
+                return Messages.Count(m => text == null || m == text);
             }
+        }
+
+        /// <summary>Runs an action and returns what the stand-ins wrote to standard error meanwhile.</summary>
+        public static string Log(Action action)
+        {
+            TextWriter old = Console.Error;
+            var log = new StringWriter();
+            Console.SetError(TextWriter.Synchronized(log));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetError(old);
+            }
+            return log.ToString();
         }
 
         public static void WaitUntil(Func<bool> condition, int ms = 10000)

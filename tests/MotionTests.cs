@@ -87,14 +87,6 @@ namespace 四光束熔接系统.Tests
             return t.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance).GetValue(o);
         }
 
-        static int Count(string text = null)
-        {
-            lock (App.Messages)
-            {
-                return App.Messages.Count(m => text == null || m == text);
-            }
-        }
-
         static void Init()
         {
             App.Call("DeviceInitialToolStripMenuItem_Click");
@@ -130,7 +122,7 @@ namespace 四光束熔接系统.Tests
             }
             CPci9014.p9014_set_do(0, 0xffff);
             CPci9014.p9014_set_do(1, 0xffff);
-            int messages = Count();
+            int messages = App.Shown();
 
             App.Call("DeviceInitialToolStripMenuItem_Click");
 
@@ -162,7 +154,7 @@ namespace 四光束熔接系统.Tests
             // 灯：输出 2 写 0（开）
             Assert.Equal(0, (int)((IDictionary)Gts("doWords"))[(short)12] & 4);
             // 错误分支（消息框）：替身状态下 try 内的 Z 轴/激光调用没有能失败的，故无消息
-            Assert.Equal(messages, Count());
+            Assert.Equal(messages, App.Shown());
         }
 
         // 任务5：手动 Z 轴：输入 µm 的相对移动，按住点动、松开即停
@@ -436,11 +428,11 @@ namespace 四光束熔接系统.Tests
             ResetForm dlg = App.Dialog<ResetForm>();
             try
             {
-                int n = Count("请输入数字！");
+                int n = App.Shown("请输入数字！");
                 App.SetText("tbResetLeft", "5.5", dlg);
                 App.Call("btnSave_Click", null, dlg);
                 App.Call("btnReset_Click", null, dlg);
-                App.WaitUntil(() => Count("请输入数字！") == n + 2);
+                App.WaitUntil(() => App.Shown("请输入数字！") == n + 2);
                 App.SetText("tbResetLeft", "5000", dlg);
                 App.SetText("tbResetRight", "3000", dlg);
                 App.Call("btnSave_Click", null, dlg);

@@ -28,31 +28,31 @@ namespace 四光束熔接系统.Tests
         public void LaserByHand()
         {
             App.Start();
-            var log = new StringWriter();
-            TextWriter old = Console.Error;
-            Console.SetError(TextWriter.Synchronized(log));
+            string log;
             try
             {
-                App.SetText("tbPowerChange", "20");
-                App.Call("btnOpenLaser_Click");
-                Assert.True(LaserOn());
-                App.Call("btnConfirm_Click");
-                App.Call("btnPowerUp_Click");
-                Assert.Equal("21", App.Text("tbPowerChange"));
-                App.Call("btnPowerDown_Click");
-                App.Call("btnPowerDown_Click");
-                Assert.Equal("19", App.Text("tbPowerChange"));
-                App.Call("btnCloseLaser_Click");
-                Assert.False(LaserOn());
+                log = App.Log(() =>
+                {
+                    App.SetText("tbPowerChange", "20");
+                    App.Call("btnOpenLaser_Click");
+                    Assert.True(LaserOn());
+                    App.Call("btnConfirm_Click");
+                    App.Call("btnPowerUp_Click");
+                    Assert.Equal("21", App.Text("tbPowerChange"));
+                    App.Call("btnPowerDown_Click");
+                    App.Call("btnPowerDown_Click");
+                    Assert.Equal("19", App.Text("tbPowerChange"));
+                    App.Call("btnCloseLaser_Click");
+                    Assert.False(LaserOn());
+                });
             }
             finally
             {
-                Console.SetError(old);
                 App.Call("btnCloseLaser_Click");
                 App.SetText("tbPowerChange", "0");
             }
             // 激光器是通道1；Open 先把功率置 0 再开输出
-            string[] laser = log.ToString().Split('\n').Select(s => s.Trim()).Where(s => s.StartsWith("gts: laser 1 ")).ToArray();
+            string[] laser = log.Split('\n').Select(s => s.Trim()).Where(s => s.StartsWith("gts: laser 1 ")).ToArray();
             Assert.Equal(new[] { "power 0", "output on", "power 20", "power 21", "power 20", "power 19", "output off" },
                 laser.Select(s => s.Substring("gts: laser 1 ".Length)));
         }
@@ -440,16 +440,9 @@ namespace 四光束熔接系统.Tests
         /// <summary>Clicks and waits for one more message box with this text (the start test still needs the earlier ones).</summary>
         static void Refused(string handler, string message)
         {
-            Func<int> count = () =>
-            {
-                lock (App.Messages)
-                {
-                    return App.Messages.Count(m => m == message);
-                }
-            };
-            int before = count();
+            int before = App.Shown(message);
             App.Call(handler);
-            App.WaitUntil(() => count() > before, 5000);
+            App.WaitUntil(() => App.Shown(message) > before, 5000);
         }
 
         static bool LaserOn()
