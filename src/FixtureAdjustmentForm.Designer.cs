@@ -30,7 +30,7 @@ namespace 四光束熔接系统
         {
             this.btnLeft = new System.Windows.Forms.Button();
             this.btnRight = new System.Windows.Forms.Button();
-            this.lblStatus = new UiLabel();
+            this.lbStatus = new UiLabel();
             this.SuspendLayout();
             // 
             // btnLeft
@@ -53,20 +53,20 @@ namespace 四光束熔接系统
             this.btnRight.UseVisualStyleBackColor = true;
             this.btnRight.Click += new System.EventHandler(this.btnRight_Click);
             // 
-            // lblStatus
+            // lbStatus
             // 
-            this.lblStatus.Location = new System.Drawing.Point(30, 80);
-            this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(230, 20);
-            this.lblStatus.TabIndex = 2;
-            this.lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbStatus.Location = new System.Drawing.Point(30, 80);
+            this.lbStatus.Name = "lbStatus";
+            this.lbStatus.Size = new System.Drawing.Size(230, 20);
+            this.lbStatus.TabIndex = 2;
+            this.lbStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // FixtureAdjustmentForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(290, 125);
-            this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.lbStatus);
             this.Controls.Add(this.btnRight);
             this.Controls.Add(this.btnLeft);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -83,6 +83,6 @@ namespace 四光束熔接系统
 
         private System.Windows.Forms.Button btnLeft;
         private System.Windows.Forms.Button btnRight;
-        private UiLabel lblStatus;
+        private UiLabel lbStatus;
     }
 }

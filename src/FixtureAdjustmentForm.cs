@@ -30,11 +30,11 @@ namespace 四光束熔接系统
         /// </summary>
         private void StartAdjust(string side, CardAxis9014[] axes, int pos)
         {
-            lblStatus.Text = side + "夹具调整中…";
+            lbStatus.Text = side + "夹具调整中…";
             Thread th = new Thread(() =>
             {
                 AdjustFixture(axes, pos);
-                lblStatus.Text = side + "夹具调整完成";
+                lbStatus.Text = side + "夹具调整完成";
             });
             th.IsBackground = true;
             th.Start();

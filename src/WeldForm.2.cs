@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO.Ports;
 
-
-
-
 namespace 四光束熔接系统
 {
     public partial class WeldForm : System.Windows.Forms.Form

@@ -41,7 +41,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             YValues = new double[] { yValue };
         }
 
-        public double[] YValues { get; set; }
+        public double[] YValues { get; }
 
         public double XValue
         {

@@ -36,13 +36,11 @@ namespace DVPCameraType
 
     public enum dvpPixelFormat
     {
-        FORMAT_MONO_8 = 0,
     }
 
     public enum dvpAeOperation
     {
         AE_OP_OFF = 0,
-        AE_OP_ONCE = 1,
         AE_OP_CONTINUOUS = 2,
     }
 
@@ -64,7 +62,6 @@ namespace DVPCameraType
 
     public struct dvpFrame
     {
-        public dvpPixelFormat format;
         public int iWidth;
         public int iHeight;
         public uint uBytes;
@@ -395,7 +392,7 @@ namespace DVPCameraType
                         cam.BufferSize = grey.Length;
                     }
                     Marshal.Copy(grey, 0, cam.Buffer, grey.Length);
-                    cam.Frame = new dvpFrame { format = dvpPixelFormat.FORMAT_MONO_8, iWidth = w, iHeight = h, uBytes = (uint)grey.Length };
+                    cam.Frame = new dvpFrame { iWidth = w, iHeight = h, uBytes = (uint)grey.Length };
                 }
                 cam.LastWrite = lastWrite;
                 cam.LoadFailed = false;

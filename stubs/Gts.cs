@@ -63,8 +63,7 @@ namespace gts
             public TJogPrm JogPrm;
             public List<double[]> PtPoints = new List<double[]>();
             // Travel limits act from the start (after GT_Reset too) until GT_LmtsOff.
-            public bool PosLimitOn = true;
-            public bool NegLimitOn = true;
+            public bool LimitsOn = true;
             public int LatchedSts;
             public bool AlarmOff;
             public bool StepPulse;
@@ -154,16 +153,16 @@ namespace gts
         }
 
         /// <summary>
-        /// limitType -1 switches both limits, 0 the positive and 1 the negative one.
+        /// limitType -1 (the only one the program passes) switches both limits.
         /// </summary>
         public static short GT_LmtsOn(short axis, short limitType)
         {
-            return SetLimits(axis, limitType, true);
+            return OnAxis(axis, a => a.LimitsOn = true, "axis {0} limits on type {1}", axis, limitType);
         }
 
         public static short GT_LmtsOff(short axis, short limitType)
         {
-            return SetLimits(axis, limitType, false);
+            return OnAxis(axis, a => a.LimitsOn = false, "axis {0} limits off type {1}", axis, limitType);
         }
 
         public static short GT_StepPulse(short axis)
@@ -726,15 +725,6 @@ namespace gts
             return (uint)now;
         }
 
-        private static short SetLimits(short axis, short limitType, bool on)
-        {
-            return OnAxis(axis, a =>
-            {
-                a.PosLimitOn = limitType != 1 ? on : a.PosLimitOn;
-                a.NegLimitOn = limitType != 0 ? on : a.NegLimitOn;
-            }, "axis {0} limits {1} type {2}", axis, on ? "on" : "off", limitType);
-        }
-
         private static void StopAxis(AxisState a)
         {
             a.Segments.Clear();
@@ -748,11 +738,11 @@ namespace gts
             {
                 sts |= StsRunning;
             }
-            if (a.PosLimitOn && a.Pos >= Limit)
+            if (a.LimitsOn && a.Pos >= Limit)
             {
                 sts |= StsPosLimit;
             }
-            if (a.NegLimitOn && a.Pos <= -Limit)
+            if (a.LimitsOn && a.Pos <= -Limit)
             {
                 sts |= StsNegLimit;
             }
@@ -817,7 +807,7 @@ namespace gts
                 Segment s = a.Segments[0];
                 double t = Math.Min(s.EndTime, now);
                 double next = t >= s.EndTime ? s.EndPos : a.Pos + s.Vel * (t - a.Time);
-                if ((a.PosLimitOn && s.Vel > 0 && next >= Limit) || (a.NegLimitOn && s.Vel < 0 && next <= -Limit))
+                if (a.LimitsOn && ((s.Vel > 0 && next >= Limit) || (s.Vel < 0 && next <= -Limit)))
                 {
                     double edge = s.Vel > 0 ? Math.Max(a.Pos, Limit) : Math.Min(a.Pos, -Limit);
                     Capture(a, a.Pos, edge);

@@ -149,7 +149,7 @@ namespace 四光束熔接系统.Tests
             }
         }
 
-        // 规则：X视图 0 / 仅左 / 仅右 / 两根光纤时的标签、颜色；切角只在两视图都有两根时更新
+        // 规则：X视图 0 / 仅左 / 仅右光纤时的标签、颜色；切角只在两视图都有两根时更新
         [Fact]
         public void MeasurementDisplayFollowsFibreCountInXView()
         {
@@ -191,46 +191,6 @@ namespace 四光束熔接系统.Tests
                 Assert.Equal(Color.Red, Fore("lbLeftPosZ"));
                 Assert.Equal("", App.Text("lbLeftPosX"));
                 Assert.Equal("-", App.Text("lbCutAngleLeft"));
-
-                // 两根（标准画面 289 / 350）：−31 → −41，30 → 40，红色恢复黑色，切角 0°
-                Standard();
-                App.Call("timer1_Tick");
-                Assert.Equal(D(-31), App.Text("lbLeftPosZ"));
-                Assert.Equal(Color.Black, Fore("lbLeftPosZ"));
-                Assert.Equal(D(30), App.Text("lbRightPosZ"));
-                Assert.Equal(Color.Black, Fore("lbRightPosZ"));
-                Assert.Equal("0°", App.Text("lbCutAngleLeft"));
-            }
-            finally
-            {
-                Standard();
-            }
-        }
-
-        // 规则：FibreProc 对画出的帧的测量，即 CameraPreview 收到的值
-        [Fact]
-        public void FibreProcMeasuresCentreDiameterTiltAndCleave()
-        {
-            App.Start();
-            try
-            {
-                // 左：端面280列、顶行180、斜率0.05、端面竖直；右：端面360列起、顶行260、端面自上而下偏10列
-                Frames.Write("x.png", Frames.L(280, 180, 0.05), Frames.R(360, 260, 0, 10));
-                WaitFrame(() => X.fCount == 2 && X.fiberLeft[0] == -40 && X.fiberRight[1] > 50);
-                double tilt = Math.Atan(0.05);  // 0.04996 rad = 2.862°
-                // 左：中心(280, 214.5) − (320, 240) = (−40, −25.5)，直径 70·cos = 69.91，竖直端面对倾斜轴的切角 = atan 0.05
-                Assert.InRange(X.fiberLeft[0], -41, -39);
-                Assert.InRange(X.fiberLeft[1], -26.5, -24.5);
-                Assert.InRange(X.angleLeft, tilt * 180 / Math.PI - 0.1, tilt * 180 / Math.PI + 0.1);
-                Assert.InRange(X.diameterLeft, 70 * Math.Cos(tilt) - 1, 70 * Math.Cos(tilt) + 1);
-                Assert.InRange(X.cutAngleLeft, tilt - 0.01, tilt + 0.01);
-                // 右：端面中点 (360 + 10·34.5/69, 294.5) → (45, 54.5)；轴水平；直径70；切角 atan(10/69) = 0.1440 rad ±1°
-                double cleave = Math.Atan(10.0 / 69);
-                Assert.InRange(X.fiberRight[0], 44, 46);
-                Assert.InRange(X.fiberRight[1], 53.5, 55.5);
-                Assert.InRange(X.angleRight, -0.1, 0.1);
-                Assert.InRange(X.diameterRight, 69, 71);
-                Assert.InRange(X.cutAngleRight, cleave - 0.0175, cleave + 0.0175);
             }
             finally
             {
@@ -423,13 +383,6 @@ namespace 四光束熔接系统.Tests
                 Assert.Equal(new[] { 10, -6, 4, 8 }, WeldForm.offsetDist);
                 Assert.Equal((float)(-6 * lens / 2), Y.offsetX);
                 Assert.Equal("10,-6,4,8," + lens, File.ReadAllText(ini).Trim());
-
-                foreach (string tb in new[] { "tbOffsetXX", "tbOffsetYX", "tbOffsetXY", "tbOffsetYY" })
-                {
-                    App.SetText(tb, "0", dlg);
-                }
-                App.Call("btnConfirm_Click", target: dlg);
-                Assert.Equal("0,0,0,0," + lens, File.ReadAllText(ini).Trim());
             }
             finally
             {

@@ -74,12 +74,12 @@ namespace 四光束熔接系统.Tests
             WaitUntil(() => { lock (Messages) { return Messages.Contains(text); } }, ms);
         }
 
-        /// <summary>How many message boxes (with this text, or any) have been shown so far.</summary>
-        public static int Shown(string text = null)
+        /// <summary>How many message boxes with this text have been shown so far.</summary>
+        public static int Shown(string text)
         {
             lock (Messages)
             {
-                return Messages.Count(m => text == null || m == text);
+                return Messages.Count(m => m == text);
             }
         }
 

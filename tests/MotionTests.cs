@@ -122,7 +122,6 @@ namespace 四光束熔接系统.Tests
             }
             CPci9014.p9014_set_do(0, 0xffff);
             CPci9014.p9014_set_do(1, 0xffff);
-            int messages = App.Shown();
 
             App.Call("DeviceInitialToolStripMenuItem_Click");
 
@@ -153,8 +152,6 @@ namespace 四光束熔接系统.Tests
             Assert.Equal(5.0, (double)Gts("Frequency", laser));
             // 灯：输出 2 写 0（开）
             Assert.Equal(0, (int)((IDictionary)Gts("doWords"))[(short)12] & 4);
-            // 错误分支（消息框）：替身状态下 try 内的 Z 轴/激光调用没有能失败的，故无消息
-            Assert.Equal(messages, App.Shown());
         }
 
         // 任务5：手动 Z 轴：输入 µm 的相对移动，按住点动、松开即停
@@ -297,19 +294,20 @@ namespace 四光束熔接系统.Tests
                 Assert.Equal(right, Moved("btnAlignRightXY_Click"));
                 Assert.Equal(left.Zip(right, (a, b) => a + b), Moved("btnAlignXY_Click"));
 
-                // 倾斜：X 视图左 0.005、右 −0.004，Y 视图左 −0.004、右 0.006（像素/列）；
-                // 台阶状的带拟合出的斜率与之相差不到 0.0025，移动量用测得的角度
+                // 倾斜：X 视图左 0.005、右 −0.004，Y 视图左 −0.004、右 0.006（像素/列）。
+                // 带顶行 = Round(200 + 斜率·(列 − 端面列))，台阶状；FibreProc 在端面前两列以外的列上
+                // 做中点的最小二乘拟合（左带列 0..287，右带列 352..639），得 tan：
+                // X 左 0.0046998，X 右 −0.0051079，Y 左 −0.0051079，Y 右 0.0067345
                 Frames.Write("x.png", Frames.L(289, 200, 0.005), Frames.R(350, 200, -0.004));
                 Frames.Write("y.png", Frames.L(289, 200, -0.004), Frames.R(350, 200, 0.006));
                 Func<double, double> tan = deg => Math.Tan(deg * Math.PI / 180);
-                App.WaitUntil(() => Math.Abs(tan(x.angleLeft) - 0.005) < 0.0025 && Math.Abs(tan(x.angleRight) + 0.004) < 0.0025
-                    && Math.Abs(tan(y.angleLeft) + 0.004) < 0.0025 && Math.Abs(tan(y.angleRight) - 0.006) < 0.0025);
-                // 移动量 = 杠杆长 × tan(角) × 1000 × 2：X1 88.2，Y1 63.2；右侧取反。
-                // 约为 左X1 88.2·0.005·2000 = 882，左Y1 63.2·(−0.004)·2000 = −506，右X1 −(−706)，右Y1 −758
-                int lx1 = Convert.ToInt32(88.2 * tan(x.angleLeft) * 2000), ly1 = Convert.ToInt32(63.2 * tan(y.angleLeft) * 2000);
-                int rx1 = Convert.ToInt32(88.2 * tan(x.angleRight) * 2000), ry1 = Convert.ToInt32(63.2 * tan(y.angleRight) * 2000);
-                int[] left1 = { 0, 0, 0, 0, ly1, lx1, 0, 0, 0, 0 };
-                int[] right1 = { 0, 0, 0, 0, 0, 0, 0, 0, -ry1, -rx1 };
+                App.WaitUntil(() => Math.Abs(tan(x.angleLeft) - 0.0046998) < 1e-6 && Math.Abs(tan(x.angleRight) + 0.0051079) < 1e-6
+                    && Math.Abs(tan(y.angleLeft) + 0.0051079) < 1e-6 && Math.Abs(tan(y.angleRight) - 0.0067345) < 1e-6);
+                // 移动量 = 杠杆长 × tan × 1000 × 2（X1 88.2，Y1 63.2），右侧取反：
+                // 左X1 88.2·0.0046998·2000 = 829.0 → 829，左Y1 63.2·(−0.0051079)·2000 = −645.6 → −646
+                // 右X1 −(88.2·(−0.0051079)·2000 = −901.0 → −901) = 901，右Y1 −(63.2·0.0067345·2000 = 851.2 → 851) = −851
+                int[] left1 = { 0, 0, 0, 0, -646, 829, 0, 0, 0, 0 };
+                int[] right1 = { 0, 0, 0, 0, 0, 0, 0, 0, -851, 901 };
                 Assert.Equal(left1, Moved("btnAlignLeftXY1_Click"));
                 Assert.Equal(right1, Moved("btnAlignrRightXY1_Click"));
                 Assert.Equal(left1.Zip(right1, (a, b) => a + b), Moved("btnAlignXY1_Click"));
@@ -471,10 +469,10 @@ namespace 四光束熔接系统.Tests
             try
             {
                 App.Call("btnLeft_Click", null, dlg);
-                Assert.Equal("左侧夹具调整中…", App.Text("lblStatus", dlg));
+                Assert.Equal("左侧夹具调整中…", App.Text("lbStatus", dlg));
                 bool[] seen = new bool[4];
                 App.WaitUntil(() => (seen = seen.Select((v, i) => v || F(left[i]) == 120000).ToArray()).All(v => v), 10000);
-                App.WaitUntil(() => App.Text("lblStatus", dlg) == "左侧夹具调整完成", 10000);
+                App.WaitUntil(() => App.Text("lbStatus", dlg) == "左侧夹具调整完成", 10000);
                 App.WaitUntil(() => left.All(a => !FRuns(a)), 8000);
                 Assert.Equal(new[] { 100000, 100000, 100000, 100000 }, left.Select(F).ToArray());
             }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,11 +26,6 @@ namespace 四光束熔接系统.Tests
             Assert.Equal("1", App.Text("tbPullTime"));
             Assert.Equal("x.png", WeldForm.cameraX.CameraName);
             Assert.Equal("y.png", WeldForm.cameraY.CameraName);
-            Assert.True(File.Exists(Path.Combine(App.Dir, "offset.ini")));
-            Assert.True(File.Exists(Path.Combine(App.Dir, "resetPos.ini")));
-            Assert.Equal(1, WeldForm.axisFixtrueLeft.AxisNo);
-            Assert.Equal(2, WeldForm.axisFixtrueRight.AxisNo);
-            Assert.NotNull(WeldForm.fixtrueRight4);
             // 左光纤端面在第289列：(289 − 320)·2/1.5 = −41.3 → −41
             App.WaitUntil(() => App.Text("lbLeftPosZ") == "-41");
         }

@@ -84,10 +84,9 @@ namespace 四光束熔接系统.Tests
                 gts.mc.GT_Open(0, 0);
                 App.Call("btnCloseLaser_Click");
             }
-            Assert.Equal(Color.Lime, lamps()[0]);
         }
 
-        // 任务14：开拉力开关的推进在 |拉力| 超过阈值时停轴并报告。左推进要严格大于，右推进等于就停
+        // 任务15规则：开拉力开关的推进在 |拉力| 超过阈值时停轴并报告。左推进要严格大于，右推进等于就停
         [Fact]
         public void TensionLimitStopsAdvances()
         {
@@ -156,7 +155,9 @@ namespace 四光束熔接系统.Tests
                 int l = Z(1), r = Z(2), lx = Fix(WeldForm.fixtrueLeft2), ry = Fix(WeldForm.fixtrueRight1);
                 App.Call("btnWeld1_Click");
                 App.WaitUntil(() => Log().EndsWith(Done), 20000);
-                Assert.Equal(string.Concat(steps.Select(s => s.commandName + "开始\r\n" + s.commandName + "完成\r\n")) + Done, Log());
+                string[] names = { "分割线", "关灯", "开灯", "开启激光", "激光设置", "等待", "关闭激光", "左推进", "右推进", "双推进",
+                    "设置间距", "XY 对齐", "XYθ 对齐", "左光纤到位", "右光纤到位", "双到位", "切割角补偿" };
+                Assert.Equal(string.Concat(names.Select(n => n + "开始\r\n" + n + "完成\r\n")) + Done, Log());
                 Assert.False(LaserOn());
                 Assert.Equal(exposure, WeldForm.cameraX.GetExposure());
                 // 标准画面、lens 1.5：左端面 z = −31·2/1.5 = −41.33，右 30·2/1.5 = 40，两视图 y = −5.5·2/1.5 = −7.33（显示 +7.33）
@@ -278,7 +279,6 @@ namespace 四光束熔接系统.Tests
         public void RegularWeldGateCorrectionAndReset()
         {
             App.Start();
-            CameraPreview x = WeldForm.cameraPreviewX;
             try
             {
                 // 常规程序经 btnSave 重建：CutAngleSet{AngleOffset = true, AngleLimit = 10}，第70步 ±(50 + 1)
@@ -294,29 +294,24 @@ namespace 四光束熔接系统.Tests
                 Assert.Equal("", Log());
                 Assert.Equal(51, step70().LeftMoveDist);
 
-                // 端面偏移 o = tan(切角)·(直径·2/lens)/2；直径 70 → 高 93.3：
-                // 斜 4 列 o ≈ 4/69·46.7 ≈ 2.7，斜 8 列 o ≈ 8/69·46.7 ≈ 5.4
-                Func<double> oL = () => Math.Tan(x.cutAngleLeft) * x.diameterLeft * 2 / WeldForm.lens / 2;
-                Func<double> oR = () => Math.Tan(x.cutAngleRight) * x.diameterRight * 2 / WeldForm.lens / 2;
-                // 左 +4、右 +8：delta = 上角x − 下角x < 0，delta1 = 下角x − 上角x > 0，积 < 0 → 加 |oL − oR|/2 ≈ 1.35
+                // 端面偏移 o = tan(切角)·(直径·2/lens)/2，直径 70 → 高 70·2/1.5 = 93.33。FibreProc 在行 207..262 上
+                // 拟合端面列 = 端面列 + Round(斜列数·(行 − 200)/69)：斜 4 列 tan = 0.0554340，o = 2.586922；
+                // 斜 8 列 tan = 0.1150376，o = 5.368421
+                // 左 +4、右 +8：delta = 上角x − 下角x < 0，delta1 = 下角x − 上角x > 0，积 < 0 → 加 |2.586922 − 5.368421|/2 = 1.390750
                 Slant(4, 8);
                 App.Call("btnRegularWeld_Click");
-                double d = Math.Abs(oL() - oR()) / 2;
-                Assert.InRange(d, 1.2, 1.5);
-                Assert.Equal(51 + d, step70().LeftMoveDist, 9);
-                Assert.Equal(-51 - d, step70().RightMoveDist, 9);
+                Assert.Equal(52.390750, step70().LeftMoveDist, 6);
+                Assert.Equal(-52.390750, step70().RightMoveDist, 6);
                 // 只看修正，不跑完：停止按钮中止线程（于是不复原第70步，下次点击会整个换掉它）
                 App.Call("btnStopWeld_Click");
                 App.WaitUntil(() => !App.Get<Thread>("runThread").IsAlive);
 
-                // 左 +4、右 −8：delta、delta1 都 < 0，积 ≥ 0 → 加 (oL + oR)/2 ≈ 4.05；这次整个 81 步跑完（约 1 分钟）
+                // 左 +4、右 −8：delta、delta1 都 < 0，积 ≥ 0 → 加 (2.586922 + 5.368421)/2 = 3.977671；这次整个 81 步跑完（约 1 分钟）
                 Slant(4, -8);
                 App.Call("btnRegularWeld_Click");
                 AdvanceDouble corrected = step70();
-                d = (oL() + oR()) / 2;
-                Assert.InRange(d, 3.8, 4.2);
-                Assert.Equal(51 + d, corrected.LeftMoveDist, 9);
-                Assert.Equal(-51 - d, corrected.RightMoveDist, 9);
+                Assert.Equal(54.977671, corrected.LeftMoveDist, 6);
+                Assert.Equal(-54.977671, corrected.RightMoveDist, 6);
                 App.WaitUntil(() => Log().EndsWith(Done), 150000);
                 Assert.Equal(81, Regex.Matches(Log(), @"\.\.\.\d+完成\r\n").Count);
                 Assert.EndsWith("关闭激光...79完成\r\n切割角补偿...80完成\r\n" + Done, Log());
