@@ -215,6 +215,20 @@ namespace DVPCameraType
             return dvpStatus.DVP_STATUS_OK;
         }
 
+        /// <summary>
+        /// Reads one value of an open camera.
+        /// </summary>
+        static dvpStatus Get<T>(uint handle, ref T value, Func<Camera, T> get)
+        {
+            Camera cam = Find(handle);
+            if (cam == null)
+            {
+                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
+            }
+            value = get(cam);
+            return dvpStatus.DVP_STATUS_OK;
+        }
+
         static Camera Find(uint handle)
         {
             lock (sync)
@@ -514,13 +528,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetExposure(uint handle, ref double exposure)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            exposure = cam.Exposure;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref exposure, cam => cam.Exposure);
         }
 
         public static dvpStatus dvpSetExposure(uint handle, double exposure)
@@ -530,13 +538,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetAnalogGain(uint handle, ref float gain)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            gain = cam.AnalogGain;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref gain, cam => cam.AnalogGain);
         }
 
         public static dvpStatus dvpSetAnalogGain(uint handle, float gain)
@@ -546,13 +548,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetAeOperation(uint handle, ref dvpAeOperation operation)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            operation = cam.AeOperation;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref operation, cam => cam.AeOperation);
         }
 
         public static dvpStatus dvpSetAeOperation(uint handle, dvpAeOperation operation)
@@ -562,13 +558,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetAeMode(uint handle, ref dvpAeMode mode)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            mode = cam.AeMode;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref mode, cam => cam.AeMode);
         }
 
         public static dvpStatus dvpSetAeMode(uint handle, dvpAeMode mode)
@@ -578,13 +568,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetAeTarget(uint handle, ref int target)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            target = cam.AeTarget;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref target, cam => cam.AeTarget);
         }
 
         public static dvpStatus dvpSetAeTarget(uint handle, int target)
@@ -594,13 +578,7 @@ namespace DVPCameraType
 
         public static dvpStatus dvpGetAntiFlick(uint handle, ref dvpAntiFlick antiFlick)
         {
-            Camera cam = Find(handle);
-            if (cam == null)
-            {
-                return dvpStatus.DVP_STATUS_INVALID_HANDLE;
-            }
-            antiFlick = cam.AntiFlick;
-            return dvpStatus.DVP_STATUS_OK;
+            return Get(handle, ref antiFlick, cam => cam.AntiFlick);
         }
 
         public static dvpStatus dvpSetAntiFlick(uint handle, dvpAntiFlick antiFlick)

@@ -440,18 +440,7 @@ namespace gts
 
         public static short GT_GetSts(short axis, out int sts, short count, out uint clk)
         {
-            lock (sync)
-            {
-                clk = Clock(Now());
-                sts = 0;
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                sts = Status(a);
-                return 0;
-            }
+            return Read(axis, out sts, out clk, Status);
         }
 
         /// <summary>
@@ -477,50 +466,17 @@ namespace gts
 
         public static short GT_GetPos(short axis, out int pos)
         {
-            lock (sync)
-            {
-                Now();
-                pos = 0;
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                pos = a.Segments.Count > 0 && a.TargetFollows ? (int)Math.Round(a.Pos) : a.Target;
-                return 0;
-            }
+            return Read(axis, out pos, out _, a => a.Segments.Count > 0 && a.TargetFollows ? (int)Math.Round(a.Pos) : a.Target);
         }
 
         public static short GT_GetPrfPos(short axis, out double pos, short count, out uint clk)
         {
-            lock (sync)
-            {
-                clk = Clock(Now());
-                pos = 0;
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                pos = a.Pos;
-                return 0;
-            }
+            return Read(axis, out pos, out clk, a => a.Pos);
         }
 
         public static short GT_GetPrfVel(short axis, out double vel, short count, out uint clk)
         {
-            lock (sync)
-            {
-                clk = Clock(Now());
-                vel = 0;
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                vel = a.Segments.Count > 0 ? a.Segments[0].Vel : 0;
-                return 0;
-            }
+            return Read(axis, out vel, out clk, a => a.Segments.Count > 0 ? a.Segments[0].Vel : 0);
         }
 
         /// <summary>
@@ -702,6 +658,20 @@ namespace gts
                 change(a);
                 Log(format, args);
                 return 0;
+            }
+        }
+
+        /// <summary>
+        /// Reads one value of an axis; an unknown axis reads the default and returns 1.
+        /// </summary>
+        private static short Read<T>(short axis, out T value, out uint clk, Func<AxisState, T> read)
+        {
+            lock (sync)
+            {
+                clk = Clock(Now());
+                AxisState a = Get(axis);
+                value = a == null ? default(T) : read(a);
+                return (short)(a == null ? 1 : 0);
             }
         }
 

@@ -181,17 +181,7 @@ namespace Pci9014
         /// </summary>
         public static int p9014_get_motion_status(int axis, ref uint status)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                status = a.Running ? 1u : 0u;
-                return 0;
-            }
+            return Read(axis, ref status, a => a.Running ? 1u : 0u);
         }
 
         /// <summary>
@@ -226,32 +216,12 @@ namespace Pci9014
 
         public static int p9014_get_pos(int axis, int type, ref int pos)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                pos = (int)Math.Round(a.Pos);
-                return 0;
-            }
+            return Read(axis, ref pos, a => (int)Math.Round(a.Pos));
         }
 
         public static int p9014_get_current_speed(int axis, ref double speed)
         {
-            lock (sync)
-            {
-                Now();
-                AxisState a = Get(axis);
-                if (a == null)
-                {
-                    return 1;
-                }
-                speed = a.Running ? Math.Abs(a.Vel) : 0;
-                return 0;
-            }
+            return Read(axis, ref speed, a => a.Running ? Math.Abs(a.Vel) : 0);
         }
 
         public static int p9014_set_do(int cardId, uint value)
@@ -323,6 +293,24 @@ namespace Pci9014
                 }
                 change(a);
                 Log(format, args);
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Reads one value of an axis; an unknown axis leaves it and returns 1.
+        /// </summary>
+        private static int Read<T>(int axis, ref T value, Func<AxisState, T> read)
+        {
+            lock (sync)
+            {
+                Now();
+                AxisState a = Get(axis);
+                if (a == null)
+                {
+                    return 1;
+                }
+                value = read(a);
                 return 0;
             }
         }
