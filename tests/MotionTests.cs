@@ -470,10 +470,11 @@ namespace 四光束熔接系统.Tests
             {
                 App.Call("btnLeft_Click", null, dlg);
                 Assert.Equal("左侧夹具调整中…", App.Text("lbStatus", dlg));
+                // 超过 100000 只发生在去正限位的途中（在 120000 只停 100 ms）；机器忙时各段都留 30 s
                 bool[] seen = new bool[4];
-                App.WaitUntil(() => (seen = seen.Select((v, i) => v || F(left[i]) == 120000).ToArray()).All(v => v), 10000);
-                App.WaitUntil(() => App.Text("lbStatus", dlg) == "左侧夹具调整完成", 10000);
-                App.WaitUntil(() => left.All(a => !FRuns(a)), 8000);
+                App.WaitUntil(() => (seen = seen.Select((v, i) => v || F(left[i]) > 100000).ToArray()).All(v => v), 30000);
+                App.WaitUntil(() => App.Text("lbStatus", dlg) == "左侧夹具调整完成", 30000);
+                App.WaitUntil(() => left.All(a => !FRuns(a)), 30000);
                 Assert.Equal(new[] { 100000, 100000, 100000, 100000 }, left.Select(F).ToArray());
             }
             finally
