@@ -29,6 +29,10 @@ namespace 四光束熔接系统
         /// position.
         /// </summary>
         public int actualPos;
+        /// <summary>
+        /// Counted up by StopMove, so a worker that waits on a move can tell it was stopped.
+        /// </summary>
+        internal volatile int stopCount;
 
         private mc.TJogPrm tJogPrm = new mc.TJogPrm()
         {
@@ -208,44 +212,65 @@ namespace 四光束熔接系统
         /// </summary>
         public void HomeMove()
         {
-            // Returns at once; homing continues on a worker thread.
+            // Returns at once; homing continues on a worker thread. A card error is shown in a
+            // message box instead of ending the process. A StopMove from elsewhere, such as the
+            // stop button, ends the homing.
+            int stops = stopCount;
             Thread th = new Thread(() =>
             {
-                double dist = -50;
-                double vel = 200;
-                //确保轴不在限位上面
-                JogMove(vel, 0);
-                while (true)
-                {
-                    if (GetMoveStatus())
-                    {
-                        break;
-                    }
-                    Thread.Sleep(200);
-                }
-                int returnval = mc.GT_ClrSts(AxisNo, 1);
-                Commandhandler("GT_Close", returnval);
-                returnval = mc.GT_SetCaptureMode(AxisNo, 1);
-                Commandhandler("GT_SetCaptureMode", returnval);
                 double originVel = MaxVel;
-                // PointMove reads MaxVel, so it is swapped to 200 for the -50 mm search and
-                // restored afterwards.
-                MaxVel = vel;           
-                PointMove(dist);
-                // This loop ends only when the capture triggers.
-                while (true)
+                try
                 {
-                    returnval = mc.GT_GetCaptureStatus(AxisNo, out short capturePos, out int captureValue, 1, out uint clock);
-                    if (capturePos == 1)
+                    double dist = -50;
+                    double vel = 200;
+                    //确保轴不在限位上面
+                    JogMove(vel, 0);
+                    while (true)
                     {
-                        
-                        StopMove();
-                        WeldForm.weldForm.tbWeldMessage.Text = "复位完成";
-                        break;
+                        if (GetMoveStatus())
+                        {
+                            break;
+                        }
+                        Thread.Sleep(200);
                     }
-                    Thread.Sleep(100);
+                    if (stopCount != stops)
+                    {
+                        return;
+                    }
+                    int returnval = mc.GT_ClrSts(AxisNo, 1);
+                    Commandhandler("GT_Close", returnval);
+                    returnval = mc.GT_SetCaptureMode(AxisNo, 1);
+                    Commandhandler("GT_SetCaptureMode", returnval);
+                    // PointMove reads MaxVel, so it is swapped to 200 for the -50 mm search and
+                    // restored afterwards, also after an error.
+                    MaxVel = vel;           
+                    PointMove(dist);
+                    // This loop ends when the capture triggers or the axis is stopped.
+                    while (true)
+                    {
+                        returnval = mc.GT_GetCaptureStatus(AxisNo, out short capturePos, out int captureValue, 1, out uint clock);
+                        if (capturePos == 1)
+                        {
+                        
+                            StopMove();
+                            WeldForm.weldForm.tbWeldMessage.Text = "复位完成";
+                            break;
+                        }
+                        if (stopCount != stops)
+                        {
+                            break;
+                        }
+                        Thread.Sleep(100);
+                    }
                 }
-                MaxVel = originVel;
+                catch (GtsException exp)
+                {
+                    MessageBox.Show(exp.Message);
+                }
+                finally
+                {
+                    MaxVel = originVel;
+                }
             });
             th.Start();
             Card.ResetAxisEvent(AxisNo, AxisStatusEventType.StopEvent);
@@ -302,6 +327,7 @@ namespace 四光束熔接系统
         public void StopMove()
         {
             int returnval = 0;
+            stopCount++;
             // Axis mask 4 gets option 0. Every other axis passes its own mask as the option, which
             // GTS treats as an abrupt stop.
             if (AxisMask == 4)

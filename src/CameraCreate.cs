@@ -56,11 +56,12 @@ namespace 四光束熔接系统
         }
 
         /// <summary>
-        /// Refreshing first makes the index refer to the current device list. The handle is
-        /// overwritten and the callback registered again on it.
+        /// The handle held so far is closed first. Refreshing makes the index refer to the current
+        /// device list. The new handle replaces it and the callback is registered again on it.
         /// </summary>
         public void Open(uint index)
         {
+            Close();
             uint count = 0;
             DVPCameraType.DVPCamera.dvpRefresh(ref count);
 

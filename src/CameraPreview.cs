@@ -1,6 +1,7 @@
 using DVPCameraType;
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace 四光束熔接系统
@@ -18,6 +19,12 @@ namespace 四光束熔接系统
 
         IntPtr _frameData;
         DVPCameraType.dvpFrame _frame;
+        /// <summary>
+        /// The SDK's buffer is valid only during its callback, so the repaint draws from this copy
+        /// of the last frame, taken and read under the lock.
+        /// </summary>
+        byte[] _frameCopy;
+        readonly object _frameLock = new object();
         CameraCreate _camera;
         bool checkState1;//是否显示网格
         bool checkState2;//是否显示中线
@@ -51,7 +58,12 @@ namespace 四光束熔接系统
             base.OnPaint(pe);
             // The SDK paints the frame straight onto the control's window. The overlays below are
             // drawn over it through Graphics.
-            DVPCamera.dvpDrawPicture(ref _frame, _frameData, Handle, IntPtr.Zero, IntPtr.Zero);
+            lock (_frameLock)
+            {
+                GCHandle pin = GCHandle.Alloc(_frameCopy, GCHandleType.Pinned);
+                DVPCamera.dvpDrawPicture(ref _frame, pin.AddrOfPinnedObject(), Handle, IntPtr.Zero, IntPtr.Zero);
+                pin.Free();
+            }
             Graphics g = pe.Graphics;
             int cy = Size.Height / 2;
             int cx = Size.Width / 2;
@@ -118,9 +130,12 @@ namespace 四光束熔接系统
                 Pen p = new Pen(Color.Red, 1);
                 g.DrawLine(p, -cx - opx, 0, cx - opx, 0);//绘制水平中线
                 g.DrawLine(p, 0, -cy - po, 0, cy - 1 - po);//绘制轴向中线
+                p.Dispose();
             }
             g.ResetTransform();
             g.ScaleTransform((float)Size.Width / _frame.iWidth, (float)Size.Height / _frame.iHeight);
+            font.Dispose();
+            font2.Dispose();
 
         }
 
@@ -145,11 +160,19 @@ namespace 四光束熔接系统
 
         /// <summary>
         /// Runs on the SDK callback thread and writes the public result fields. Invalidate only
-        /// queues a repaint, which later draws the latest _frame.
+        /// queues a repaint, which later draws the copy of the latest frame.
         /// </summary>
         private void _camera_NewFrame(object sender, NewFrameEventArgs e)
         {
-            _frame = e.Frame;
+            lock (_frameLock)
+            {
+                _frame = e.Frame;
+                if (_frameCopy == null || _frameCopy.Length != _frame.uBytes)
+                {
+                    _frameCopy = new byte[_frame.uBytes];
+                }
+                Marshal.Copy(e.FrameData, _frameCopy, 0, _frameCopy.Length);
+            }
             _frameData = e.FrameData;
 
             //在此对图像进行检测

@@ -181,7 +181,8 @@ namespace 四光束熔接系统
                 cbAe.Checked = true;
             }
             double time = camera.GetExposure();
-            trackBarAeTime.Value = (int)time;
+            // Clamped like timerAe_Tick, since TrackBar.Value rejects a time outside its range.
+            trackBarAeTime.Value = Math.Max(trackBarAeTime.Minimum, Math.Min(trackBarAeTime.Maximum, (int)time));
 
             float gain = camera.GetAnalogGain();
             nudAnalogGain.Value = (decimal)gain;

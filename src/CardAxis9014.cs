@@ -178,8 +178,10 @@ namespace 四光束熔接系统
         /// </summary>
         public void SetHome()
         {
-            // Passes 0 as the home level, so the level set by SetElLevel is replaced.
-            int error = Pci9014.CPci9014.p9014_home_config(AxisNo, 0, 0, 0);
+            // The position counter is zeroed; the home level stays the one SetElLevel set.
+            int error = Pci9014.CPci9014.p9014_set_pos(AxisNo, 0, 0);
+            Commandhandler("p9014_set_pos", error);
+            error = Pci9014.CPci9014.p9014_home_config(AxisNo, 0, HomeLevel, 0);
             Commandhandler("p9014_home_config", error);
         }
 

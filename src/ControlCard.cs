@@ -201,7 +201,8 @@ namespace 四光束熔接系统
         {
             short adcValue;
             uint clock;
-            mc.GT_GetAdcValue(adcChannel, out adcValue, 1, out clock);
+            int returnval = mc.GT_GetAdcValue(adcChannel, out adcValue, 1, out clock);
+            Commandhandler("GT_GetAdcValue", returnval);
             return adcValue;
         }
 
@@ -214,7 +215,11 @@ namespace 四光束熔接系统
         {
             laserStatus = new bool[2];
             int ecatStatus;
-            mc.GT_GetDiRaw(4, out ecatStatus);
+            // A failed read reports both lasers as not ready.
+            if (mc.GT_GetDiRaw(4, out ecatStatus) != 0)
+            {
+                return;
+            }
             // Inputs are active-low: a clear bit reports true. Bit 0 maps to laserStatus[0] and
             // bit 1 to laserStatus[1].
             if ((ecatStatus & (1<<0)) == 0)
@@ -290,7 +295,8 @@ namespace 四光束熔接系统
         public void SetAllDo()
         {
             int returnVal;
-            returnVal = mc.GT_SetDo(12, 1);
+            // Every bit is written 1, which with the inverted outputs of SetDo switches all off.
+            returnVal = mc.GT_SetDo(12, 0xffff);
         }
         /// <summary>
         /// 按位输出
@@ -344,10 +350,11 @@ namespace 四光束熔接系统
 
         protected virtual void Dispose(bool disposing)
         {
-            // Close runs at most once. There is no finalizer, so cleanup needs an explicit
-            // Dispose.
+            // The status poll is stopped before the card is closed. Close runs at most once.
+            // There is no finalizer, so cleanup needs an explicit Dispose.
             if (!disposedValue)
             {
+                timer?.Dispose();
                 Close();
                 disposedValue = true;
             }

@@ -39,10 +39,9 @@ namespace 四光束熔接系统
         {
             try
             {
-                // Only the first two entries of CardId are polled, so at most two cards (axes
-                // CardId*4 .. CardId*4+3) get status events; cards found beyond the second are
-                // never read.
-                for (int i = 0; i < 2; i++)
+                // The first cardCount entries of CardId are the cards found; each card's axes
+                // CardId*4 .. CardId*4+3 get status events.
+                for (int i = 0; i < cardCount; i++)
                 {
                     for (int j = 0; j < 4; j++)
                     {
@@ -274,9 +273,10 @@ namespace 四光束熔接系统
         /// <param name="disposing"></param>
         protected virtual void Dispose(bool disposing)
         {
-            // Only closes the card; the polling timer is not stopped here.
+            // The polling timer is stopped before the card is closed.
             if (!disposedValue)
             {
+                timer?.Dispose();
                 Close();
                 disposedValue = true;
             }

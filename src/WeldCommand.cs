@@ -52,7 +52,7 @@ namespace 四光束熔接系统
 
         public override void Excute()
         {
-            // Saved so the axis speed can be put back once the move completes.
+            // Saved so the axis speed can be put back once the move completes or is stopped.
             double sp = WeldForm.axisFixtrueLeft.MaxVel;
             // Negative sign: the left fixture advances in the negative direction. MoveDist is
             // divided by 1000, e.g. 500 becomes -0.5.
@@ -72,6 +72,7 @@ namespace 四光束熔接系统
                     if (Math.Abs(tension) > Math.Abs(TensionLimit) && Math.Abs(tension) <= 100)
                     {
                         WeldForm.axisFixtrueLeft.StopMove();
+                        WeldForm.axisFixtrueLeft.MaxVel = sp;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }
@@ -122,6 +123,7 @@ namespace 四光束熔接系统
                     if (Math.Abs(tension) >= Math.Abs(TensionLimit) && Math.Abs(tension) <= 100)
                     {
                         WeldForm.axisFixtrueRight.StopMove();
+                        WeldForm.axisFixtrueRight.MaxVel = sp;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }
@@ -179,6 +181,8 @@ namespace 四光束熔接系统
                     {
                         WeldForm.axisFixtrueLeft.StopMove();
                         WeldForm.axisFixtrueRight.StopMove();
+                        WeldForm.axisFixtrueLeft.MaxVel = sp1;
+                        WeldForm.axisFixtrueRight.MaxVel = sp2;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }

@@ -13,6 +13,10 @@ namespace 四光束熔接系统
         //熔接程序1按钮
         private void btnWeld1_Click(object sender, EventArgs e)
         {
+            if (WeldRunning())
+            {
+                return;
+            }
             if (CutAngleLimit())
             {
                 tbWeldMessage.Text = "";
@@ -34,6 +38,12 @@ namespace 四光束熔接系统
                 // This assumes the combo box items are in the same order as weldProgarms_list.
                 // btnSteps_Click keeps that true by refilling the items from the list in list
                 // order.
+                // 选择框里的名字不是任何一个程序时不熔接
+                if (index == -1)
+                {
+                    MessageBox.Show("未找到熔接程序！");
+                    return;
+                }
                 WeldProgarm select_weldProgram = weldProgarms_list[index];
                 // Steps run on a separate thread, one after another, in the order stored in
                 // ProgramSteps. Each Excute finishes before the next step's message is written.
@@ -59,6 +69,10 @@ namespace 四光束熔接系统
         //熔接程序2按钮
         private void btnWeld2_Click(object sender, EventArgs e)
         {
+            if (WeldRunning())
+            {
+                return;
+            }
             if (CutAngleLimit())
             {
                 tbWeldMessage.Text = "";
@@ -74,6 +88,12 @@ namespace 四光束熔接系统
                             break;
                         }
                     }
+                }
+                // 选择框里的名字不是任何一个程序时不熔接
+                if (index == -1)
+                {
+                    MessageBox.Show("未找到熔接程序！");
+                    return;
                 }
                 WeldProgarm select_weldProgram = weldProgarms_list[index];
                 runThread = new Thread(() =>
@@ -95,6 +115,10 @@ namespace 四光束熔接系统
         //熔接程序3按钮
         private void btnWeld3_Click(object sender, EventArgs e)
         {
+            if (WeldRunning())
+            {
+                return;
+            }
             if (CutAngleLimit())
             {
                 tbWeldMessage.Text = "";
@@ -110,6 +134,12 @@ namespace 四光束熔接系统
                             break;
                         }
                     }
+                }
+                // 选择框里的名字不是任何一个程序时不熔接
+                if (index == -1)
+                {
+                    MessageBox.Show("未找到熔接程序！");
+                    return;
                 }
                 WeldProgarm select_weldProgram = weldProgarms_list[index];
                 runThread = new Thread(() =>
@@ -131,6 +161,10 @@ namespace 四光束熔接系统
         //熔接程序4按钮
         private void btnWeld4_Click(object sender, EventArgs e)
         {
+            if (WeldRunning())
+            {
+                return;
+            }
             if (CutAngleLimit())
             {
                 tbWeldMessage.Text = "";
@@ -146,6 +180,12 @@ namespace 四光束熔接系统
                             break;
                         }
                     }
+                }
+                // 选择框里的名字不是任何一个程序时不熔接
+                if (index == -1)
+                {
+                    MessageBox.Show("未找到熔接程序！");
+                    return;
                 }
                 WeldProgarm select_weldProgram = weldProgarms_list[index];
                 runThread = new Thread(() =>
@@ -163,6 +203,18 @@ namespace 四光束熔接系统
             {
                 MessageBox.Show("切割角过大！");
             }
+        }
+        /// <summary>
+        /// 熔接线程还在运行时提示并返回true，不让第二个线程同时向机器发指令
+        /// </summary>
+        private bool WeldRunning()
+        {
+            if (runThread != null && runThread.IsAlive)
+            {
+                MessageBox.Show("熔接程序正在运行！");
+                return true;
+            }
+            return false;
         }
         //选择程序步骤按钮
         private void btnSteps_Click(object sender, EventArgs e)
@@ -185,7 +237,14 @@ namespace 四光束熔接系统
                 // reordered there.
                 FileStream fileStream = new FileStream(filePath, FileMode.OpenOrCreate);
                 XmlSerializer xmlSerializer = new XmlSerializer(weldProgarms_list.GetType());
-                weldProgarms_list = (List < WeldProgarm >) xmlSerializer.Deserialize(fileStream);
+                try
+                {
+                    weldProgarms_list = (List < WeldProgarm >) xmlSerializer.Deserialize(fileStream);
+                }
+                finally
+                {
+                    fileStream.Close();
+                }
                 foreach (WeldProgarm weldProgarm in weldProgarms_list)
                 {
                     cbWeldProgram1.Items.Add(weldProgarm.WeldProgramName);
@@ -193,10 +252,9 @@ namespace 四光束熔接系统
                     cbWeldProgram3.Items.Add(weldProgarm.WeldProgramName);
                     cbWeldProgram4.Items.Add(weldProgarm.WeldProgramName);
                 }
-                fileStream.Close();
                 // Selections are restored by Text, not index. A program that kept its name stays
                 // selected even if its position changed. If its name is gone, the text stays and
-                // only the name lookup in the weld buttons can resolve it.
+                // the weld buttons report that no such program is found.
                 cbWeldProgram1.Text = program1;
                 cbWeldProgram2.Text = program2;
                 cbWeldProgram3.Text = program3;
@@ -475,8 +533,14 @@ namespace 四光束熔接系统
                 // 以读的方式打开指定的文件
                 FileStream fileStream = new FileStream(dialog.FileName, FileMode.Open);
                 XmlSerializer xmlSerializer = new XmlSerializer(regular_weldProgarm.GetType());
-                regular_weldProgarm = (WeldProgarm)xmlSerializer.Deserialize(fileStream);
-                fileStream.Close();
+                try
+                {
+                    regular_weldProgarm = (WeldProgarm)xmlSerializer.Deserialize(fileStream);
+                }
+                finally
+                {
+                    fileStream.Close();
+                }
 
                 tbProgramName.Text = fileName;
 

@@ -458,6 +458,7 @@ namespace 四光束熔接系统
         /// </summary>
         public void AxisResetPos(Axis axis, double resetDist, int dir = 0)
         {
+            int stops = axis.stopCount;
             Action act = () =>
             {
                 axis.JogMove(axis.MaxVel, dir);
@@ -469,6 +470,11 @@ namespace 四光束熔接系统
                     }
                     Thread.Sleep(100);
                 }
+                // 点动被停止按钮停下时不再走到点位
+                if (axis.stopCount != stops)
+                {
+                    return;
+                }
                 //到点位
                 axis.PointMove(resetDist);
             };
@@ -478,6 +484,11 @@ namespace 四光束熔接系统
         }
         private void btnRegularWeld_Click(object sender, EventArgs e)
         {
+            // 上一次熔接还在跑时不能改第70步，也不能再开一个线程
+            if (WeldRunning())
+            {
+                return;
+            }
             tbWeldMessage.Text = "";
             // The last program step is assumed to be a CutAngleSet. If it is not, the cast throws.
             CutAngleSet cutAngleSet = (CutAngleSet)regular_weldProgarm.ProgramSteps.Last();
@@ -574,8 +585,18 @@ namespace 四光束熔接系统
                 FileStream fileStream = new FileStream(filePath, System.IO.FileMode.OpenOrCreate);
                 XmlSerializer xmls = new XmlSerializer(weldProgarms_list.GetType());
                 // The serial program file is opened with OpenOrCreate. A newly created empty file
-                // has no XML root, so deserialising it throws.
-                weldProgarms_list = (List<WeldProgarm>)xmls.Deserialize(fileStream);
+                // has no XML root, so it is left as an empty program list.
+                try
+                {
+                    if (fileStream.Length > 0)
+                    {
+                        weldProgarms_list = (List<WeldProgarm>)xmls.Deserialize(fileStream);
+                    }
+                }
+                finally
+                {
+                    fileStream.Close();
+                }
                 foreach (WeldProgarm wp in weldProgarms_list)
                 {
                     cbWeldProgram1.Items.Add(wp.WeldProgramName);
@@ -583,13 +604,14 @@ namespace 四光束熔接系统
                     cbWeldProgram3.Items.Add(wp.WeldProgramName);
                     cbWeldProgram4.Items.Add(wp.WeldProgramName);
                 }
-                fileStream.Close();
-                // SelectedIndex 0 needs at least one program in the list. An empty list throws
-                // here.
-                cbWeldProgram1.SelectedIndex = 0;
-                cbWeldProgram2.SelectedIndex = 0;
-                cbWeldProgram3.SelectedIndex = 0;
-                cbWeldProgram4.SelectedIndex = 0;
+                // SelectedIndex 0 needs at least one program in the list.
+                if (weldProgarms_list.Count > 0)
+                {
+                    cbWeldProgram1.SelectedIndex = 0;
+                    cbWeldProgram2.SelectedIndex = 0;
+                    cbWeldProgram3.SelectedIndex = 0;
+                    cbWeldProgram4.SelectedIndex = 0;
+                }
                 //相机初始化
                 cameraX = CameraCreateControl.Create(cameraNameList[0]);
                 cameraY = CameraCreateControl.Create(cameraNameList[1]);
@@ -602,6 +624,7 @@ namespace 四光束熔接系统
                 FileStream fileStream2 = new FileStream(".\\offset.ini", System.IO.FileMode.OpenOrCreate);
                 StreamReader reader = new StreamReader(fileStream2);
                 string str = reader.ReadToEnd();
+                fileStream2.Close();
                 // An empty offset.ini means zero offsets and a lens factor of 1.5. Otherwise the
                 // file must hold at least five comma-separated values, the first four integers.
                 if (str == "")
@@ -626,11 +649,12 @@ namespace 四光束熔接系统
                 float offsetY1 = (float)(offsetDist[3] * lens / 2);
                 cameraPreviewX.offsetX = offsetX; cameraPreviewX.offsetY = -offsetX1;
                 cameraPreviewY.offsetX = offsetY; cameraPreviewY.offsetY = -offsetY1;
-                fileStream2.Close();
                 //读取复位位置参数
                 fileStream2 = new FileStream(".\\resetPos.ini", System.IO.FileMode.OpenOrCreate);
                 reader = new StreamReader(fileStream2);
                 str = reader.ReadToEnd();
+                reader.Close();
+                fileStream2.Close();
                 if (str == "")
                 {
                     resetPos[0] = 0;
@@ -642,8 +666,6 @@ namespace 四光束熔接系统
                     resetPos[0] = Convert.ToInt32(ss[0]);
                     resetPos[1] = Convert.ToInt32(ss[1]);
                 }
-                reader.Close();
-                fileStream2.Close();
 
                 //加载默认熔接程序
                 string programPath1 = @"400-400.xml";
@@ -700,9 +722,7 @@ namespace 四光束熔接系统
                         laserTime1 = 0;
                         pushDistance = 0;
                     }
-                    // The pull check tests the left move fields, even though the pull values come
-                    // from the right move.
-                    if (adp3.LeftMoveDist == 0 || adp3.LeftMoveSpeed == 0)
+                    if (adp3.RightMoveDist == 0 || adp3.RightMoveSpeed == 0)
                     {
                         pullTime = 0;
                         pullDistance = 0;

@@ -45,12 +45,22 @@ namespace 四光束熔接系统
         {
             this.cbWeldProgram.Items.Clear();
             // OpenOrCreate creates the file if it is missing. Its content is read as a serialized
-            // List<WeldProgarm>.
+            // List<WeldProgarm>; a new empty file leaves the list empty.
             FileStream fsr = new FileStream(filePath, FileMode.OpenOrCreate);
             XmlSerializer serializer = new XmlSerializer(weldProgarms_list.GetType());
             // The as cast yields null if the root is not a program list, and the guard below then
             // leaves the combo box empty.
-            weldProgarms_list = serializer.Deserialize(fsr) as List<WeldProgarm>;
+            try
+            {
+                if (fsr.Length > 0)
+                {
+                    weldProgarms_list = serializer.Deserialize(fsr) as List<WeldProgarm>;
+                }
+            }
+            finally
+            {
+                fsr.Close();
+            }
             if (weldProgarms_list != null)
             {
                 foreach (WeldProgarm item in weldProgarms_list)
@@ -64,7 +74,6 @@ namespace 四光束熔接系统
             // Index 0 is a heading entry, so the grid is cleared and no parameter rows are shown.
             WeldCommandList.SelectedIndex = 0;
             WeldSet.ClearSelection();
-            fsr.Close();
         }
 
         /// <summary>
@@ -114,10 +123,11 @@ namespace 四光束熔接系统
                 // selects index 1, and deleting index 0 of 3 selects the former index 1, now at 0.
                 if (index == cbWeldProgram.Items.Count)
                 {
-                    // Deleting the only program leaves nothing to select, so the name and the step
-                    // list are cleared by hand.
+                    // Deleting the only program leaves nothing to select, so the current program,
+                    // the name and the step list are cleared by hand.
                     if (index == 0)
                     {
+                        select_weldProgarm = new WeldProgarm() { WeldProgramName = "" };
                         cbWeldProgram.Text = "";
                         WeldStepList.Items.Clear();//清空步骤列表
                     }
@@ -934,8 +944,11 @@ namespace 四光束熔接系统
                         break;
                 }
                 // Puts the selection back on the edited step, whose list entry may just have been
-                // replaced.
+                // replaced. The grid already shows this step, so it is not rebuilt inside its own
+                // value-changed event.
+                WeldStepList.SelectedIndexChanged -= WeldStepList_SelectedIndexChanged;
                 WeldStepList.SelectedIndex = opIndex;
+                WeldStepList.SelectedIndexChanged += WeldStepList_SelectedIndexChanged;
             }
         }
 

@@ -92,11 +92,10 @@ namespace DVPCameraType
             public IntPtr Context;
             // The streaming thread; a thread that finds itself no longer here ends.
             public volatile Thread Thread;
-            // The buffer the frames point to; buffers outgrown by a larger image stay alive in
-            // Retired until dvpClose, since a caller may still paint from them.
+            // The buffer the frames point to. It is valid during the stream callback only: a
+            // larger image replaces it and dvpClose frees it.
             public IntPtr Buffer;
             public int BufferSize;
-            public List<IntPtr> Retired = new List<IntPtr>();
             public dvpFrame Frame;
             public DateTime LastWrite;
             public bool LoadFailed;
@@ -106,6 +105,8 @@ namespace DVPCameraType
         static readonly List<string> files = new List<string>();
         static readonly Dictionary<string, Camera> cameras = new Dictionary<string, Camera>();
         static readonly Dictionary<uint, Camera> open = new Dictionary<uint, Camera>();
+        // Frame buffers freed so far (until the address is handed out again).
+        static readonly HashSet<IntPtr> freed = new HashSet<IntPtr>();
         static uint nextHandle = 1;
 
         static readonly string[] imageExtensions = { ".png", ".bmp", ".jpg", ".jpeg", ".gif", ".tif", ".tiff" };
@@ -398,11 +399,9 @@ namespace DVPCameraType
                     }
                     if (cam.BufferSize < grey.Length)
                     {
-                        if (cam.Buffer != IntPtr.Zero)
-                        {
-                            cam.Retired.Add(cam.Buffer);
-                        }
+                        Free(cam.Buffer);
                         cam.Buffer = Marshal.AllocHGlobal(grey.Length);
+                        freed.Remove(cam.Buffer);
                         cam.BufferSize = grey.Length;
                     }
                     Marshal.Copy(grey, 0, cam.Buffer, grey.Length);
@@ -451,37 +450,26 @@ namespace DVPCameraType
             }
         }
 
-        static void FreeBuffers(Camera cam)
+        static void Free(IntPtr p)
         {
-            foreach (IntPtr p in cam.Retired)
+            if (p != IntPtr.Zero)
             {
                 Marshal.FreeHGlobal(p);
+                freed.Add(p);
             }
-            cam.Retired.Clear();
-            if (cam.Buffer != IntPtr.Zero)
-            {
-                Marshal.FreeHGlobal(cam.Buffer);
-            }
+        }
+
+        static void FreeBuffers(Camera cam)
+        {
+            Free(cam.Buffer);
             cam.Buffer = IntPtr.Zero;
             cam.BufferSize = 0;
             cam.Frame = new dvpFrame();
             cam.LastWrite = DateTime.MinValue;
         }
 
-        static bool IsLiveBuffer(IntPtr p)
-        {
-            foreach (Camera cam in open.Values)
-            {
-                if (cam.Buffer == p || cam.Retired.Contains(p))
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         // Paints the frame scaled to the client area of the control whose handle is given. A frame
-        // whose buffer was freed by dvpClose is not painted.
+        // whose buffer this stand-in has freed is not painted.
         public static dvpStatus dvpDrawPicture(ref dvpFrame frame, IntPtr pBuffer, IntPtr hwnd, IntPtr sRect, IntPtr dRect)
         {
             if (frame.iWidth <= 0 || frame.iHeight <= 0 || pBuffer == IntPtr.Zero)
@@ -505,7 +493,7 @@ namespace DVPCameraType
                 bmp.Palette = palette;
                 lock (sync)
                 {
-                    if (!IsLiveBuffer(pBuffer))
+                    if (freed.Contains(pBuffer))
                     {
                         return dvpStatus.DVP_STATUS_PARAMETER_INVALID;
                     }

@@ -219,6 +219,15 @@ namespace Pci9014
             return Read(axis, ref pos, a => (int)Math.Round(a.Pos));
         }
 
+        /// <summary>
+        /// Sets the position counter. The stand-in keeps one position, so the limits and the
+        /// origin are counted from the new value too.
+        /// </summary>
+        public static int p9014_set_pos(int axis, int type, int pos)
+        {
+            return OnAxis(axis, a => a.Pos = pos, "axis {0} position set to {1}", axis, pos);
+        }
+
         public static int p9014_get_current_speed(int axis, ref double speed)
         {
             return Read(axis, ref speed, a => a.Running ? Math.Abs(a.Vel) : 0);

@@ -31,7 +31,7 @@ namespace 四光束熔接系统.Tests
         }
 
         // 预览控件在屏幕上的样子：相机画面和叠加线
-        static Bitmap Shot(Control c)
+        internal static Bitmap Shot(Control c)
         {
             return App.Ui(() =>
             {
@@ -327,6 +327,10 @@ namespace 四光束熔接系统.Tests
                 DVPCamera.dvpGetAnalogGain(hx, ref gainX);
                 Assert.Equal(gainX0, gainX);
                 Assert.Equal(exposureX, Exposure(WeldForm.cameraX));
+                // 曝光超出滑块范围（0-31999）时滑块停在最大值，切换相机不出错
+                DVPCamera.dvpSetExposure(hy, 40000);
+                App.Ui(() => { Ctl<ComboBox>("cbCamera", dlg).SelectedIndex = 0; Ctl<ComboBox>("cbCamera", dlg).SelectedIndex = 1; });
+                Assert.Equal(31999, App.Ui(() => Ctl<TrackBar>("trackBarAeTime", dlg).Value));
 
                 string ini = Path.Combine(App.Dir, "offset.ini");
                 string before = File.ReadAllText(ini);

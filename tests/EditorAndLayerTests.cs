@@ -188,6 +188,12 @@ namespace 四光束熔接系统.Tests
                     Assert.Equal(new[] { "默认程序", "熔接A", "熔接B" }, Items("cbWeldProgram" + i, App.Form));
                     Assert.Equal("默认程序", App.Text("cbWeldProgram" + i));
                 }
+
+                // 程序表文件是新建的空文件：编辑器照样打开，没有程序
+                File.WriteAllBytes(Xml, new byte[0]);
+                WeldSetForm empty = OpenEditor();
+                Assert.Empty(Items("cbWeldProgram", empty));
+                Close(empty, "btnCancel_Click");
             }
             finally
             {
@@ -417,17 +423,23 @@ namespace 四光束熔接系统.Tests
                 Assert.Equal(p0 + 1000, fx.Position);
                 fx.GetCurVel();
                 Assert.Equal(0, fx.CurVel);
-                // SetHome：卡上原点配置的电平写成 0
-                Assert.Contains("p9014: axis " + n + " home mode 0 level 0", App.Log(fx.SetHome));
+                // SetHome：当前位置记为 0，原点电平仍是轴设定的电平（此处设为高有效 1）
+                fx.HomeLevel = 1;
+                fx.Initial();
+                Assert.Contains("p9014: axis " + n + " home mode 0 level 1", App.Log(fx.SetHome));
+                fx.GetPos();
+                Assert.Equal(0, fx.Position);
                 fx.PointMove(-1000);
                 App.WaitUntil(() => Moving(n) == 0, 5000);
                 fx.GetPos();
-                Assert.Equal(p0, fx.Position);
+                Assert.Equal(-1000, fx.Position);
             }
             finally
             {
                 fx.Stop();
+                fx.HomeLevel = 0;
                 fx.Initial();
+                Pci9014.CPci9014.p9014_set_pos(n, 0, p0);
             }
         }
 
@@ -498,6 +510,11 @@ namespace 四光束熔接系统.Tests
                 // 关掉后句柄无效（曝光读不到 → 0）；Open(序号) 重新打开，Restart 让帧重新来
                 cam.Close();
                 Assert.Equal(0, cam.GetExposure());
+                // 关掉后 SDK 的帧缓冲已释放，预览重画时仍画出自己存下的最后一帧（第250列第234行是左光纤）
+                CameraPreview y = WeldForm.cameraPreviewY;
+                App.Ui(() => y.Refresh());
+                System.Drawing.Bitmap shot = CameraTests.Shot(y);
+                Assert.True(shot.GetPixel(shot.Width * 250 / 640, shot.Height * 234 / 480).R < 99);
                 cam.Open(index);
                 Assert.Equal(2500, cam.GetExposure());
                 frames = 0;

@@ -20,6 +20,8 @@ namespace 四光束熔接系统.Tests
     {
         public static string Dir;
         public static WeldForm Form;
+        /// <summary>What the stand-ins wrote to standard error while the program started.</summary>
+        public static string StartLog;
         public static readonly List<string> Messages = new List<string>();
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -47,8 +49,11 @@ namespace 四光束熔接系统.Tests
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
-            ui.Start();
-            WaitUntil(() => WeldForm.weldForm != null && WeldForm.weldForm.timer1.Enabled, 30000);
+            StartLog = Log(() =>
+            {
+                ui.Start();
+                WaitUntil(() => WeldForm.weldForm != null && WeldForm.weldForm.timer1.Enabled, 30000);
+            });
             Form = WeldForm.weldForm;
         }
 

@@ -454,6 +454,20 @@ namespace 四光束熔接系统.Tests
             // 以 200 脉冲/ms 找 0，捕获每 100 ms 查询一次，停在 0 之后不到约 20000 脉冲处
             Assert.InRange(Z(1), -25000, 0);
             Assert.InRange(Z(2), -25000, 0);
+
+            // 点动途中按停止：复位设置窗口的复位不再走复位距离，左键复位不再找原点
+            foreach (Action reset in new Action[] { () => App.Ui(() => App.Form.AxisResetPos(WeldForm.axisFixtrueLeft, -5.0)),
+                () => App.Call("btnReset_MouseDown", Down) })
+            {
+                App.SetText("tbWeldMessage", "");
+                reset();
+                App.WaitUntil(() => ZRuns(1), 2000);
+                App.Call("btnStopWeld_Click");
+                int[] p = { Z(1), Z(2) };
+                Thread.Sleep(600);
+                Assert.Equal(p, new[] { Z(1), Z(2) });
+                Assert.Equal("", App.Text("tbWeldMessage"));
+            }
         }
 
         // 任务23：夹具调整：左侧四个夹具回原点（正限位 120000 → 原点 0），再到绝对位置 100000

@@ -86,7 +86,7 @@ namespace 四光束熔接系统.Tests
             }
         }
 
-        // 任务15规则：开拉力开关的推进在 |拉力| 超过阈值时停轴并报告。左推进要严格大于，右推进等于就停
+        // 任务15规则：开拉力开关的推进在 |拉力| 超过阈值时停轴并报告，放回轴原来的速度。左推进要严格大于，右推进、双推进等于就停
         [Fact]
         public void TensionLimitStopsAdvances()
         {
@@ -98,12 +98,14 @@ namespace 四光束熔接系统.Tests
                 {
                     new AdvanceLeft { MoveDist = 4000, MoveSpeed = 10, TensionSwitch = true, TensionLimit = 5 },
                     new AdvanceRight { MoveDist = 4000, MoveSpeed = 10, TensionSwitch = true, TensionLimit = -6 },
+                    new AdvanceDouble { LeftMoveDist = 4000, LeftMoveSpeed = 10, RightMoveDist = 4000, RightMoveSpeed = 20, TensionSwitch = true, TensionLimit = 6 },
                 },
             });
             try
             {
                 Select(1, index);
                 int l = Z(1), r = Z(2);
+                double vl = WeldForm.axisFixtrueLeft.MaxVel, vr = WeldForm.axisFixtrueRight.MaxVel;
                 WeldForm.tension = 5;
                 App.Call("btnWeld1_Click");
                 // −4000/1000 mm = −8000 脉冲，速度 10/10 = 1 脉冲/ms：要走 8 s
@@ -113,15 +115,16 @@ namespace 四光束熔接系统.Tests
                 WeldForm.tension = -6;       // |−6| > 5 停左轴；右推进 |−6| ≥ |−6| 立即停
                 App.WaitUntil(() => Log().EndsWith(Done));
                 string m = "当前拉力为*-6*，超过阈值，跳过本条指令！\r\n";
-                Assert.Equal("左推进开始\r\n" + m + "左推进完成\r\n右推进开始\r\n" + m + "右推进完成\r\n" + Done, Log());
+                Assert.Equal("左推进开始\r\n" + m + "左推进完成\r\n右推进开始\r\n" + m + "右推进完成\r\n双推进开始\r\n" + m + "双推进完成\r\n" + Done, Log());
                 Assert.True(Stopped(1) && Stopped(2));
                 Assert.InRange(l - Z(1), 700, 2500);
                 Assert.InRange(Z(2) - r, 0, 100);
+                Assert.Equal(vl, WeldForm.axisFixtrueLeft.MaxVel);
+                Assert.Equal(vr, WeldForm.axisFixtrueRight.MaxVel);
             }
             finally
             {
                 WeldForm.tension = 0;
-                // 被拉力中止的推进不放回 MaxVel（留在 1）；停止按钮把两轴放回 100
                 App.Call("btnStopWeld_Click");
                 RestorePrograms();
             }
@@ -154,6 +157,8 @@ namespace 四光束熔接系统.Tests
                 double exposure = WeldForm.cameraX.GetExposure();
                 int l = Z(1), r = Z(2), lx = Fix(WeldForm.fixtrueLeft2), ry = Fix(WeldForm.fixtrueRight1);
                 App.Call("btnWeld1_Click");
+                // 运行中再点熔接按钮：提示，不开第二个线程
+                Refused("btnWeld2_Click", "熔接程序正在运行！");
                 App.WaitUntil(() => Log().EndsWith(Done), 20000);
                 string[] names = { "分割线", "关灯", "开灯", "开启激光", "激光设置", "等待", "关闭激光", "左推进", "右推进", "双推进",
                     "设置间距", "XY 对齐", "XYθ 对齐", "左光纤到位", "右光纤到位", "双到位", "切割角补偿" };
@@ -210,6 +215,12 @@ namespace 四光束熔接系统.Tests
                 App.SetText("tbCutAngle", shown);
                 Refused("btnWeld4_Click", "切割角过大！");
                 Assert.Equal(ran, Log());   // 拒绝时不清记录、不运行
+                // 选择框里的名字不是任何程序（如程序编辑里删掉了它）：提示，不运行
+                ComboBox cb3 = App.Get<ComboBox>("cbWeldProgram3");
+                App.Ui(() => { cb3.SelectedIndex = -1; cb3.Text = "不存在"; });
+                App.SetText("tbCutAngle", "90");
+                Refused("btnWeld3_Click", "未找到熔接程序！");
+                Assert.Equal("", Log());
 
                 App.SetText("tbCutAngle", (double.Parse(shown) + 0.1).ToString());
                 App.Call("btnWeld1_Click");
@@ -312,6 +323,9 @@ namespace 四光束熔接系统.Tests
                 AdvanceDouble corrected = step70();
                 Assert.Equal(54.977671, corrected.LeftMoveDist, 6);
                 Assert.Equal(-54.977671, corrected.RightMoveDist, 6);
+                // 运行中再点：提示，第70步不被换掉
+                Refused("btnRegularWeld_Click", "熔接程序正在运行！");
+                Assert.Same(corrected, step70());
                 App.WaitUntil(() => Log().EndsWith(Done), 150000);
                 Assert.Equal(81, Regex.Matches(Log(), @"\.\.\.\d+完成\r\n").Count);
                 Assert.EndsWith("关闭激光...79完成\r\n切割角补偿...80完成\r\n" + Done, Log());
