@@ -12,7 +12,7 @@ namespace 四光束熔接系统
         /// </summary>
         public static List<string> EnumCamera()
         {
-            var frmNames = new List<string>();
+            var friendlyNames = new List<string>();
             dvpCameraInfo cameraInfo = new dvpCameraInfo();
             uint count = 0;
             DVPCameraType.DVPCamera.dvpRefresh(ref count);
@@ -21,10 +21,10 @@ namespace 四光束熔接系统
                 var status = DVPCameraType.DVPCamera.dvpEnum(i, ref cameraInfo);
                 if (status == dvpStatus.DVP_STATUS_OK)
                 {
-                    frmNames.Add(cameraInfo.FriendlyName);
+                    friendlyNames.Add(cameraInfo.FriendlyName);
                 }
             }
-            return frmNames;
+            return friendlyNames;
         }
         /// <summary>
         /// The device list is refreshed before opening by name so that newly attached cameras can

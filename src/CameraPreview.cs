@@ -8,7 +8,6 @@ namespace 四光束熔接系统
 {
     public partial class CameraPreview : Control
     {
-        FibreProc fp;
         public int fCount = 0;//检测到的端面数量
         public double angleLeft = 0;//左端面熔接轴向角度与横轴夹角
         public double angleRight = 0;//右端面熔接轴向角度与横轴夹角
@@ -26,8 +25,8 @@ namespace 四光束熔接系统
         byte[] _frameCopy;
         readonly object _frameLock = new object();
         CameraCreate _camera;
-        bool checkState1;//是否显示网格
-        bool checkState2;//是否显示中线
+        bool showGrid;//是否显示网格
+        bool showCenterLine;//是否显示中线
         public int leftOrRight = -1;//熔接臂:0左臂，1右臂，-1所有臂
         public float[] fiberLeft = new float[2];//左端面中心偏移量
         public float[] fiberRight = new float[2];//右端面中心偏移量
@@ -89,7 +88,7 @@ namespace 四光束熔接系统
             g.DrawString(headText, font2, Brushes.Red, new Point(0 - cx, 0 - cy));//预览窗口标题
             // Labels are drawn before the y flip so the text stays upright.
             g.TranslateTransform(opx, opy);//根据偏置量重新确定原点
-            if (checkState1)
+            if (showGrid)
             {
                 for (int i = -(int)(cw / 2); i <= (int)(cw / 2); i++)
                 {
@@ -109,7 +108,7 @@ namespace 四光束熔接系统
             // control edges after the origin was moved by the offset.
             float po = 0 - opy;
             g.ScaleTransform(1, -1);//调整投影变换为投影轴对称，得到所需预览窗口
-            if (checkState1)
+            if (showGrid)
             {
                 for (int i = -(int)(cw / 2); i <= (int)(cw / 2); i++)
                 {
@@ -125,7 +124,7 @@ namespace 四光束熔接系统
                 }
 
             }
-            if (checkState2)
+            if (showCenterLine)
             {
                 Pen p = new Pen(Color.Red, 1);
                 g.DrawLine(p, -cx - opx, 0, cx - opx, 0);//绘制水平中线
@@ -154,8 +153,8 @@ namespace 四光束熔接系统
             _camera.NewFrame += _camera_NewFrame;
             // The menu states are sampled only here; later menu changes take effect on the next
             // StartPreview.
-            checkState1 = form.WGXToolStripMenuItem.Checked;//是否显示网格
-            checkState2 = form.ZXXToolStripMenuItem.Checked;//是否显示中线
+            showGrid = form.WGXToolStripMenuItem.Checked;//是否显示网格
+            showCenterLine = form.ZXXToolStripMenuItem.Checked;//是否显示中线
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace 四光束熔接系统
             bi.bitmap.bmType = 0;
             // Bytes per row, e.g. an 8-bit 1280x1024 frame with uBytes 1310720 gives 1280.
             bi.bitmap.bmWidthBytes = (int)_frame.uBytes / _frame.iHeight;
-            using (var fp = this.fp = new FibreProc(ref bi))
+            using (var fp = new FibreProc(ref bi))
             {
                 // Only counts of 1 or 2 update the results. Any other count leaves the previous
                 // frame's values in place. fCount is then overwritten by Location's return value.
@@ -237,18 +236,19 @@ namespace 四光束熔接系统
                     DllInvoke.FIBREINFO lFiber = new DllInvoke.FIBREINFO();
                     DllInvoke.FIBREINFO rFiber = new DllInvoke.FIBREINFO();
                     fCount = fp.Location();
-                    DllInvoke.FIBREINFO x = fp.GetResult(0);
-                    DllInvoke.FIBREINFO y = fp.GetResult(1);
-                    // Only x's Direction is tested; y takes the other side without a check.
-                    if (x.Direction == 1)
+                    DllInvoke.FIBREINFO fiber0 = fp.GetResult(0);
+                    DllInvoke.FIBREINFO fiber1 = fp.GetResult(1);
+                    // Only fiber0's Direction is tested; fiber1 takes the other side without a
+                    // check.
+                    if (fiber0.Direction == 1)
                     {
-                        lFiber = x;
-                        rFiber = y;
+                        lFiber = fiber0;
+                        rFiber = fiber1;
                     }
                     else
                     {
-                        lFiber = y;
-                        rFiber = x;
+                        lFiber = fiber1;
+                        rFiber = fiber0;
                     }
                     angleLeft = Math.Atan2(lFiber.Location[1], lFiber.Location[0]) * 180 / Math.PI;
                     fiberLeft[0] = lFiber.Location[2] - _frame.iWidth / 2 - offsetX;

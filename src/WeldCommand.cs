@@ -53,7 +53,7 @@ namespace 四光束熔接系统
         public override void Excute()
         {
             // Saved so the axis speed can be put back once the move completes or is stopped.
-            double sp = WeldForm.axisFixtrueLeft.MaxVel;
+            double originVel = WeldForm.axisFixtrueLeft.MaxVel;
             // Negative sign: the left fixture advances in the negative direction. MoveDist is
             // divided by 1000, e.g. 500 becomes -0.5.
             double dist = -MoveDist / 1000;
@@ -72,7 +72,7 @@ namespace 四光束熔接系统
                     if (Math.Abs(tension) > Math.Abs(TensionLimit) && Math.Abs(tension) <= 100)
                     {
                         WeldForm.axisFixtrueLeft.StopMove();
-                        WeldForm.axisFixtrueLeft.MaxVel = sp;
+                        WeldForm.axisFixtrueLeft.MaxVel = originVel;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }
@@ -81,7 +81,7 @@ namespace 四光束熔接系统
                 // Polled every 200 ms until the axis reports that the move has finished.
                 if (WeldForm.axisFixtrueLeft.GetMoveStatus())
                 {
-                    WeldForm.axisFixtrueLeft.MaxVel = sp;
+                    WeldForm.axisFixtrueLeft.MaxVel = originVel;
                     break;
                 }
                 else
@@ -106,7 +106,7 @@ namespace 四光束熔接系统
 
         public override void Excute()
         {
-            double sp = WeldForm.axisFixtrueRight.MaxVel;
+            double originVel = WeldForm.axisFixtrueRight.MaxVel;
             // Positive sign: the right fixture advances away from the left one.
             double dist = +MoveDist / 1000;
             double vel = MoveSpeed / 10;
@@ -123,7 +123,7 @@ namespace 四光束熔接系统
                     if (Math.Abs(tension) >= Math.Abs(TensionLimit) && Math.Abs(tension) <= 100)
                     {
                         WeldForm.axisFixtrueRight.StopMove();
-                        WeldForm.axisFixtrueRight.MaxVel = sp;
+                        WeldForm.axisFixtrueRight.MaxVel = originVel;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }
@@ -131,7 +131,7 @@ namespace 四光束熔接系统
 
                 if (WeldForm.axisFixtrueRight.GetMoveStatus())
                 {
-                    WeldForm.axisFixtrueRight.MaxVel = sp;
+                    WeldForm.axisFixtrueRight.MaxVel = originVel;
                     break;
                 }
                 else
@@ -158,9 +158,9 @@ namespace 四光束熔接系统
 
         public override void Excute()
         {
-            double sp1 = WeldForm.axisFixtrueLeft.MaxVel;
+            double originVel1 = WeldForm.axisFixtrueLeft.MaxVel;
             double vel1 = LeftMoveSpeed / 10;
-            double sp2 = WeldForm.axisFixtrueRight.MaxVel;
+            double originVel2 = WeldForm.axisFixtrueRight.MaxVel;
             double vel2 = RightMoveSpeed / 10;
             WeldForm.axisFixtrueLeft.MaxVel = vel1;
             // Both speeds are set before either move starts, so the two axes run at the same time.
@@ -181,8 +181,8 @@ namespace 四光束熔接系统
                     {
                         WeldForm.axisFixtrueLeft.StopMove();
                         WeldForm.axisFixtrueRight.StopMove();
-                        WeldForm.axisFixtrueLeft.MaxVel = sp1;
-                        WeldForm.axisFixtrueRight.MaxVel = sp2;
+                        WeldForm.axisFixtrueLeft.MaxVel = originVel1;
+                        WeldForm.axisFixtrueRight.MaxVel = originVel2;
                         WeldForm.weldForm.tbWeldMessage.Text += String.Format("当前拉力为*{0}*，超过阈值，跳过本条指令！\r\n", tension);
                         return;
                     }
@@ -191,8 +191,8 @@ namespace 四光束熔接系统
                 // Waits for both axes; if only one has finished, polling continues.
                 if (WeldForm.axisFixtrueLeft.GetMoveStatus() && WeldForm.axisFixtrueRight.GetMoveStatus())
                 {
-                    WeldForm.axisFixtrueLeft.MaxVel = sp1;
-                    WeldForm.axisFixtrueRight.MaxVel = sp2;
+                    WeldForm.axisFixtrueLeft.MaxVel = originVel1;
+                    WeldForm.axisFixtrueRight.MaxVel = originVel2;
                     break;
                 }
                 else

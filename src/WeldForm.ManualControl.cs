@@ -38,15 +38,15 @@ namespace 四光束熔接系统
                 double angle = System.Math.Round(cameraPreviewX.angleLeft, 1);
                 lbAngleLeftX.Text = string.Format("{0}°", angle);
 
-                float[] fl_end = new float[4];
+                float[] leftEndFace = new float[4];
                 // End-face coordinates are indexes 0..1 and 2..3. They are scaled and sign-flipped
                 // the same way as the fiber position.
-                fl_end[0] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[0] * 2 / lens);
-                fl_end[1] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[1] * 2 / lens);
-                fl_end[2] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[2] * 2 / lens);
-                fl_end[3] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[3] * 2 / lens);
-                label31.Text = string.Format("({0}, {1})", fl_end[0], fl_end[1]);
-                label33.Text = string.Format("({0}, {1})", fl_end[2], fl_end[3]);
+                leftEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[0] * 2 / lens);
+                leftEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[1] * 2 / lens);
+                leftEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[2] * 2 / lens);
+                leftEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[3] * 2 / lens);
+                label31.Text = string.Format("({0}, {1})", leftEndFace[0], leftEndFace[1]);
+                label33.Text = string.Format("({0}, {1})", leftEndFace[2], leftEndFace[3]);
 
                 double[] fiberRightPos = new double[2];
                 fiberRightPos[0] = System.Math.Round(cameraPreviewX.fiberRight[0] * 2 / lens);
@@ -56,15 +56,15 @@ namespace 四光束熔接系统
                 angle = System.Math.Round(cameraPreviewX.angleRight, 1);
                 lbAngleRightX.Text = string.Format("{0}°", angle);
 
-                float[] fr_end = new float[4];
-                fr_end[0] = (float)System.Math.Round(cameraPreviewX.endFaceRight[0] * 2 / lens);
-                fr_end[1] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[1] * 2 / lens);
-                fr_end[2] = (float)System.Math.Round(cameraPreviewX.endFaceRight[2] * 2 / lens);
-                fr_end[3] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[3] * 2 / lens);
+                float[] rightEndFace = new float[4];
+                rightEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceRight[0] * 2 / lens);
+                rightEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[1] * 2 / lens);
+                rightEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceRight[2] * 2 / lens);
+                rightEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[3] * 2 / lens);
                 // label32 shows indexes 2..3 and label34 shows indexes 0..1 of the right end face.
                 // This is the reverse of the left-side pair.
-                label32.Text = string.Format("({0}, {1})", fr_end[2], fr_end[3]);
-                label34.Text = string.Format("({0}, {1})", fr_end[0], fr_end[1]);
+                label32.Text = string.Format("({0}, {1})", rightEndFace[2], rightEndFace[3]);
+                label34.Text = string.Format("({0}, {1})", rightEndFace[0], rightEndFace[1]);
             }
             else if (cameraPreviewX.fCount == 0)
             {
@@ -266,7 +266,7 @@ namespace 四光束熔接系统
 
             // The limit message is cleared only when all four limit flags are true. If any flag is
             // false, the text is left as it is.
-            if (aflZ && aflXY && afrXY && afrZ)
+            if (leftZOffLimit && leftFixturesOffLimit && rightFixturesOffLimit && rightZOffLimit)
             {
                 lbLimit.Text = "";
             }
@@ -500,12 +500,12 @@ namespace 四光束熔接系统
             double[] fiberLeftPos = new double[2];
             fiberLeftPos[0] = cameraPreviewX.fiberLeft[0] * 2 / lens;
             fiberLeftPos[1] = cameraPreviewX.fiberLeft[1] * 2 / lens;
-            double[] angleLeftPos = new double[2] { cameraPreviewY.fiberLeft[0] * 2 / lens , cameraPreviewY.fiberLeft[1] * 2 / lens };
+            double[] fiberLeftPosY = new double[2] { cameraPreviewY.fiberLeft[0] * 2 / lens , cameraPreviewY.fiberLeft[1] * 2 / lens };
 
             // X uses 4 counts per unit and Y uses 2. For example, an offset of 10 moves X by 40
             // counts and Y by 20 counts.
             int posLeftX = Convert.ToInt32(fiberLeftPos[1] * 4); // 丝杆导程=0.25mm
-            int posLeftY = Convert.ToInt32(angleLeftPos[1] * 2);
+            int posLeftY = Convert.ToInt32(fiberLeftPosY[1] * 2);
 
             fixtrueLeft2.Move(0, posLeftX, 1000);
             fixtrueLeft1.Move(0, posLeftY, 1000);
@@ -516,14 +516,14 @@ namespace 四光束熔接系统
             double[] fiberRightPos = new double[2];
             fiberRightPos[0] = cameraPreviewX.fiberRight[0] * 2 / lens;
             fiberRightPos[1] = cameraPreviewX.fiberRight[1] * 2 / lens;
-            double[] angleRightPos = new double[2];
-            angleRightPos[0] = cameraPreviewY.fiberRight[0] * 2 / lens;
-            angleRightPos[1] = cameraPreviewY.fiberRight[1] * 2 / lens;
+            double[] fiberRightPosY = new double[2];
+            fiberRightPosY[0] = cameraPreviewY.fiberRight[0] * 2 / lens;
+            fiberRightPosY[1] = cameraPreviewY.fiberRight[1] * 2 / lens;
 
             int posRightX = Convert.ToInt32(fiberRightPos[1] * 4);
             // The right Y move is negated relative to the left, so that a positive measured offset
             // drives both sides toward the axis.
-            int posRightY = -Convert.ToInt32(angleRightPos[1] * 2);
+            int posRightY = -Convert.ToInt32(fiberRightPosY[1] * 2);
 
             fixtrueRight2.Move(0, posRightX, 1000);
             fixtrueRight1.Move(0, posRightY, 1000);

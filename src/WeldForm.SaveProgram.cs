@@ -56,57 +56,57 @@ namespace 四光束熔接系统
                 tbPullDistance.Text = "0";
             }
 
-            ChangeLaser program2 = new ChangeLaser();
-            program2.LaserPower = cleanPower;
-            WaitCommand program3 = new WaitCommand();
-            program3.WaitTime = cleanTime;
+            ChangeLaser cleanLaser = new ChangeLaser();
+            cleanLaser.LaserPower = cleanPower;
+            WaitCommand cleanWait = new WaitCommand();
+            cleanWait.WaitTime = cleanTime;
 
-            DoublePosition program0 = new DoublePosition();
-            program0.LeftPositionX = 0;
-            program0.LeftPositionY = 0;
+            DoublePosition weldPosition = new DoublePosition();
+            weldPosition.LeftPositionX = 0;
+            weldPosition.LeftPositionY = 0;
             // Both Z targets shift by weldOffset in the same direction. For example, weldOffset 5
             // gives -45 and 55.
-            program0.LeftPositionZ = -50+weldOffset;
-            program0.RightPositionX = 0;
-            program0.RightPositionY = 0;
-            program0.RightPositionZ = 50+weldOffset;
-            AdvanceDouble program1 = new AdvanceDouble();
+            weldPosition.LeftPositionZ = -50+weldOffset;
+            weldPosition.RightPositionX = 0;
+            weldPosition.RightPositionY = 0;
+            weldPosition.RightPositionZ = 50+weldOffset;
+            AdvanceDouble positionAdvance = new AdvanceDouble();
             // Each side advances toward the other by 50 plus positionOffset. For example, an
             // offset of 2 gives 52 and -52.
-            program1.LeftMoveDist = 50+positionOffset;
-            program1.LeftMoveSpeed = 100;
-            program1.RightMoveDist = -50-positionOffset;
-            program1.RightMoveSpeed = 100;
+            positionAdvance.LeftMoveDist = 50+positionOffset;
+            positionAdvance.LeftMoveSpeed = 100;
+            positionAdvance.RightMoveDist = -50-positionOffset;
+            positionAdvance.RightMoveSpeed = 100;
 
-            ChangeLaser program5 = new ChangeLaser();
-            program5.LaserPower = prefusePower;
-            WaitCommand program7 = new WaitCommand();
-            program7.WaitTime = prefuseTime;
+            ChangeLaser prefuseLaser = new ChangeLaser();
+            prefuseLaser.LaserPower = prefusePower;
+            WaitCommand prefuseWait = new WaitCommand();
+            prefuseWait.WaitTime = prefuseTime;
 
-            ChangeLaser program9 = new ChangeLaser();
-            program9.LaserPower = laserPower1;
-            AdvanceDouble program11 = new AdvanceDouble();
-            program11.LeftMoveDist = pushDistance;
-            program11.LeftMoveSpeed = pushSpeed;
-            program11.RightMoveDist = -pushDistance;
-            program11.RightMoveSpeed = pushSpeed;
+            ChangeLaser overlapLaser = new ChangeLaser();
+            overlapLaser.LaserPower = laserPower1;
+            AdvanceDouble pushAdvance = new AdvanceDouble();
+            pushAdvance.LeftMoveDist = pushDistance;
+            pushAdvance.LeftMoveSpeed = pushSpeed;
+            pushAdvance.RightMoveDist = -pushDistance;
+            pushAdvance.RightMoveSpeed = pushSpeed;
 
-            ChangeLaser program13 = new ChangeLaser();
-            program13.LaserPower = laserPower2;
-            WaitCommand program15 = new WaitCommand();
-            program15.WaitTime = laserTime2;
+            ChangeLaser weldLaser = new ChangeLaser();
+            weldLaser.LaserPower = laserPower2;
+            WaitCommand weldWait = new WaitCommand();
+            weldWait.WaitTime = laserTime2;
 
-            ChangeLaser program17 = new ChangeLaser();
-            program17.LaserPower = pullPower;
-            AdvanceDouble program19 = new AdvanceDouble();
-            program19.LeftMoveDist = -pullDistance;
-            program19.LeftMoveSpeed = pullSpeed;
-            program19.RightMoveDist = pullDistance;
-            program19.RightMoveSpeed = pullSpeed;
+            ChangeLaser pullLaser = new ChangeLaser();
+            pullLaser.LaserPower = pullPower;
+            AdvanceDouble pullAdvance = new AdvanceDouble();
+            pullAdvance.LeftMoveDist = -pullDistance;
+            pullAdvance.LeftMoveSpeed = pullSpeed;
+            pullAdvance.RightMoveDist = pullDistance;
+            pullAdvance.RightMoveSpeed = pullSpeed;
 
-            CutAngleSet program20 = new CutAngleSet();
-            program20.AngleLimit = angleLimit;
-            program20.AngleOffset = isAngleOffset;
+            CutAngleSet cutAngleSet = new CutAngleSet();
+            cutAngleSet.AngleLimit = angleLimit;
+            cutAngleSet.AngleOffset = isAngleOffset;
 
             // The list is cleared so that repeated saves don't append to the previous steps.
             regular_weldProgarm.ProgramSteps.Clear();//清空列表
@@ -123,8 +123,8 @@ namespace 四光束熔接系统
                 regular_weldProgarm.ProgramSteps.Add(new AlignXY());
             }
 
-            regular_weldProgarm.ProgramSteps.Add(program2);
-            regular_weldProgarm.ProgramSteps.Add(program3);
+            regular_weldProgarm.ProgramSteps.Add(cleanLaser);
+            regular_weldProgarm.ProgramSteps.Add(cleanWait);
             regular_weldProgarm.ProgramSteps.Add(new ChangeLaser() { LaserPower = 1 });
             for (int j = 0; j < 3; j++)
             {
@@ -136,7 +136,7 @@ namespace 四光束熔接系统
                     regular_weldProgarm.ProgramSteps.Add(new AlignXY());
                 }
             }
-            // The sides approach in stages of 300, 200 and 100 before the final program0 position.
+            // The sides approach in stages of 300, 200 and 100 before the final weldPosition.
             regular_weldProgarm.ProgramSteps.Add(new DoublePosition
             { LeftPositionX = 0, LeftPositionY = 0, LeftPositionZ = -300, RightPositionX = 0, RightPositionY = 0, RightPositionZ = 300 });
             regular_weldProgarm.ProgramSteps.Add(new DoublePosition
@@ -145,22 +145,22 @@ namespace 四光束熔接系统
             { LeftPositionX = 0, LeftPositionY = 0, LeftPositionZ = -100, RightPositionX = 0, RightPositionY = 0, RightPositionZ = 100 });
             for (int j = 0; j < 10; j++)
             {
-                // The same program0 instance is added ten times, and XmlSerializer writes each
-                // entry as its own element.
-                regular_weldProgarm.ProgramSteps.Add(program0);
+                // The same weldPosition instance is added ten times, and XmlSerializer writes
+                // each entry as its own element.
+                regular_weldProgarm.ProgramSteps.Add(weldPosition);
             }
-            regular_weldProgarm.ProgramSteps.Add(program1);
-            regular_weldProgarm.ProgramSteps.Add(program5);
-            regular_weldProgarm.ProgramSteps.Add(program7);
-            regular_weldProgarm.ProgramSteps.Add(program9);
-            regular_weldProgarm.ProgramSteps.Add(program11);
+            regular_weldProgarm.ProgramSteps.Add(positionAdvance);
+            regular_weldProgarm.ProgramSteps.Add(prefuseLaser);
+            regular_weldProgarm.ProgramSteps.Add(prefuseWait);
+            regular_weldProgarm.ProgramSteps.Add(overlapLaser);
+            regular_weldProgarm.ProgramSteps.Add(pushAdvance);
 
-            regular_weldProgarm.ProgramSteps.Add(program13);
-            regular_weldProgarm.ProgramSteps.Add(program15);
-            regular_weldProgarm.ProgramSteps.Add(program17);
-            regular_weldProgarm.ProgramSteps.Add(program19);
+            regular_weldProgarm.ProgramSteps.Add(weldLaser);
+            regular_weldProgarm.ProgramSteps.Add(weldWait);
+            regular_weldProgarm.ProgramSteps.Add(pullLaser);
+            regular_weldProgarm.ProgramSteps.Add(pullAdvance);
             regular_weldProgarm.ProgramSteps.Add(new CloseLaser());
-            regular_weldProgarm.ProgramSteps.Add(program20);
+            regular_weldProgarm.ProgramSteps.Add(cutAngleSet);
 
             // FileMode.Create overwrites any existing program of the same name.
             FileStream fs = new FileStream(programPath + @"\" + tbProgramName.Text, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);

@@ -272,69 +272,69 @@ namespace 四光束熔接系统
                 // Stage times become percentages of the whole weld so the chart's X axis always
                 // spans 0 to 100. For example, times of 2, 3, 4 and 1 give weldTime 10 and widths
                 // of 20, 30, 40 and 10. The stage boundaries then fall at 20, 50, 90 and 100.
-                double prefuseTime_ = prefuseTime * 100 / weldTime;
-                double laserTime1_ = laserTime1 * 100 / weldTime;
-                double laserTime2_ = laserTime2 * 100 / weldTime;
-                double pullTime_ = pullTime * 100 / weldTime;
+                double prefusePercent = prefuseTime * 100 / weldTime;
+                double laserPercent1 = laserTime1 * 100 / weldTime;
+                double laserPercent2 = laserTime2 * 100 / weldTime;
+                double pullPercent = pullTime * 100 / weldTime;
 
                 //给预热功率赋值
                 chart1.Series[0].Points[1].YValues[0] = prefusePower;
                 //给预热区赋值
-                chart1.Series[1].Points[1].XValue = prefuseTime_ / 2;
-                chart1.Series[1].Points[2].XValue = prefuseTime_;
+                chart1.Series[1].Points[1].XValue = prefusePercent / 2;
+                chart1.Series[1].Points[2].XValue = prefusePercent;
                 chart1.Series[1].Points[0].YValues[0] = prefusePower;
                 chart1.Series[1].Points[1].YValues[0] = prefusePower;
                 chart1.Series[1].Points[2].YValues[0] = prefusePower;
                 //给靠拢区赋值
-                chart1.Series[2].Points[0].XValue = prefuseTime_;
-                chart1.Series[2].Points[1].XValue = prefuseTime_;
+                chart1.Series[2].Points[0].XValue = prefusePercent;
+                chart1.Series[2].Points[1].XValue = prefusePercent;
                 chart1.Series[2].Points[0].YValues[0] = prefusePower;
                 chart1.Series[2].Points[1].YValues[0] = laserPower1;
                 //给重叠区赋值
-                chart1.Series[3].Points[0].XValue = prefuseTime_;
-                chart1.Series[3].Points[1].XValue = laserTime1_/2 + prefuseTime_;
-                chart1.Series[3].Points[2].XValue = laserTime1_ + prefuseTime_;
+                chart1.Series[3].Points[0].XValue = prefusePercent;
+                chart1.Series[3].Points[1].XValue = laserPercent1/2 + prefusePercent;
+                chart1.Series[3].Points[2].XValue = laserPercent1 + prefusePercent;
                 chart1.Series[3].Points[0].YValues[0] = laserPower1;
                 chart1.Series[3].Points[1].YValues[0] = laserPower1;
                 chart1.Series[3].Points[2].YValues[0] = laserPower1;
                 //给熔接准备区赋值
-                chart1.Series[4].Points[0].XValue = laserTime1_ + prefuseTime_;
-                chart1.Series[4].Points[1].XValue = laserTime1_ + prefuseTime_;
+                chart1.Series[4].Points[0].XValue = laserPercent1 + prefusePercent;
+                chart1.Series[4].Points[1].XValue = laserPercent1 + prefusePercent;
                 chart1.Series[4].Points[0].YValues[0] = laserPower1;
                 chart1.Series[4].Points[1].YValues[0] = laserPower2;
                 //给熔接区赋值
-                chart1.Series[5].Points[0].XValue = laserTime1_ + prefuseTime_;
-                chart1.Series[5].Points[1].XValue = laserTime2_ / 2 + laserTime1_ + prefuseTime_;
-                chart1.Series[5].Points[2].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
+                chart1.Series[5].Points[0].XValue = laserPercent1 + prefusePercent;
+                chart1.Series[5].Points[1].XValue = laserPercent2 / 2 + laserPercent1 + prefusePercent;
+                chart1.Series[5].Points[2].XValue = laserPercent2 + laserPercent1 + prefusePercent;
                 chart1.Series[5].Points[0].YValues[0] = laserPower2;
                 chart1.Series[5].Points[1].YValues[0] = laserPower2;
                 chart1.Series[5].Points[2].YValues[0] = laserPower2;
                 //给回拉区赋值
-                chart1.Series[6].Points[0].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
-                chart1.Series[6].Points[1].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
+                chart1.Series[6].Points[0].XValue = laserPercent2 + laserPercent1 + prefusePercent;
+                chart1.Series[6].Points[1].XValue = laserPercent2 + laserPercent1 + prefusePercent;
                 chart1.Series[6].Points[0].YValues[0] = laserPower2;
                 chart1.Series[6].Points[1].YValues[0] = pullPower;
                 //给回拉区赋值
-                chart1.Series[7].Points[0].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
-                chart1.Series[7].Points[1].XValue = pullTime_ / 2 + laserTime2_ + laserTime1_ + prefuseTime_;
-                chart1.Series[7].Points[2].XValue = pullTime_ + laserTime2_ + laserTime1_ + prefuseTime_;
+                chart1.Series[7].Points[0].XValue = laserPercent2 + laserPercent1 + prefusePercent;
+                chart1.Series[7].Points[1].XValue = pullPercent / 2 + laserPercent2 + laserPercent1 + prefusePercent;
+                chart1.Series[7].Points[2].XValue = pullPercent + laserPercent2 + laserPercent1 + prefusePercent;
                 chart1.Series[7].Points[0].YValues[0] = pullPower;
                 chart1.Series[7].Points[1].YValues[0] = pullPower;
                 chart1.Series[7].Points[2].YValues[0] = pullPower;
-                chart1.Series[8].Points[0].XValue = pullTime_ + laserTime2_ + laserTime1_ + prefuseTime_;
-                chart1.Series[8].Points[1].XValue = pullTime_ + laserTime2_ + laserTime1_ + prefuseTime_;
+                chart1.Series[8].Points[0].XValue = pullPercent + laserPercent2 + laserPercent1 + prefusePercent;
+                chart1.Series[8].Points[1].XValue = pullPercent + laserPercent2 + laserPercent1 + prefusePercent;
                 chart1.Series[8].Points[0].YValues[0] = pullPower;
 
                 //给位置赋值
-                chart2.Series[0].Points[1].XValue = prefuseTime_ / 2;
-                chart2.Series[0].Points[2].XValue = prefuseTime_;
-                chart2.Series[1].Points[0].XValue = prefuseTime_;
-                chart2.Series[1].Points[1].XValue = laserTime1_ + prefuseTime_;
-                chart2.Series[2].Points[0].XValue = laserTime1_ + prefuseTime_;
-                chart2.Series[2].Points[1].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
-                chart2.Series[3].Points[0].XValue = laserTime2_ + laserTime1_ + prefuseTime_;
-                chart2.Series[3].Points[1].XValue = pullTime_ / 2 + laserTime2_ + laserTime1_ + prefuseTime_;
-                chart2.Series[3].Points[2].XValue = pullTime_ + laserTime2_ + laserTime1_ + prefuseTime_;
+                chart2.Series[0].Points[1].XValue = prefusePercent / 2;
+                chart2.Series[0].Points[2].XValue = prefusePercent;
+                chart2.Series[1].Points[0].XValue = prefusePercent;
+                chart2.Series[1].Points[1].XValue = laserPercent1 + prefusePercent;
+                chart2.Series[2].Points[0].XValue = laserPercent1 + prefusePercent;
+                chart2.Series[2].Points[1].XValue = laserPercent2 + laserPercent1 + prefusePercent;
+                chart2.Series[3].Points[0].XValue = laserPercent2 + laserPercent1 + prefusePercent;
+                chart2.Series[3].Points[1].XValue = pullPercent / 2 + laserPercent2 + laserPercent1 + prefusePercent;
+                chart2.Series[3].Points[2].XValue = pullPercent + laserPercent2 + laserPercent1 + prefusePercent;
             }
         }
         //预热时间改变事件

@@ -323,29 +323,29 @@ namespace 四光束熔接系统
 
             //限位报警：到达限位时置标志为false并提示，离开限位时置true
             //每次轮询先发正限位事件再发负限位事件：上一次轮询两个限位都不在时才置true
-            axisFixtrueLeft.AxisPositiveLimit += (s, e) => { aflZ = false; lbLimit.Text = "左Z轴到达正限位！"; };
-            axisFixtrueLeft.AxisNegativeLimit += (s, e) => { aflZn = true; aflZ = false; lbLimit.Text = "左Z轴到达负限位！"; };
-            axisFixtrueLeft.AxisLeftPositiveLimit += (s, e) => aflZ = !aflZn;
-            axisFixtrueLeft.AxisLeftNegativeLimit += (s, e) => aflZn = false;
-            axisFixtrueRight.AxisPositiveLimit += (s, e) => { afrZ = false; lbLimit.Text = "右Z轴到达正限位！"; };
-            axisFixtrueRight.AxisNegativeLimit += (s, e) => { afrZn = true; afrZ = false; lbLimit.Text = "右Z轴到达负限位！"; };
-            axisFixtrueRight.AxisLeftPositiveLimit += (s, e) => afrZ = !afrZn;
-            axisFixtrueRight.AxisLeftNegativeLimit += (s, e) => afrZn = false;
+            axisFixtrueLeft.AxisPositiveLimit += (s, e) => { leftZOffLimit = false; lbLimit.Text = "左Z轴到达正限位！"; };
+            axisFixtrueLeft.AxisNegativeLimit += (s, e) => { leftZAtNegativeLimit = true; leftZOffLimit = false; lbLimit.Text = "左Z轴到达负限位！"; };
+            axisFixtrueLeft.AxisLeftPositiveLimit += (s, e) => leftZOffLimit = !leftZAtNegativeLimit;
+            axisFixtrueLeft.AxisLeftNegativeLimit += (s, e) => leftZAtNegativeLimit = false;
+            axisFixtrueRight.AxisPositiveLimit += (s, e) => { rightZOffLimit = false; lbLimit.Text = "右Z轴到达正限位！"; };
+            axisFixtrueRight.AxisNegativeLimit += (s, e) => { rightZAtNegativeLimit = true; rightZOffLimit = false; lbLimit.Text = "右Z轴到达负限位！"; };
+            axisFixtrueRight.AxisLeftPositiveLimit += (s, e) => rightZOffLimit = !rightZAtNegativeLimit;
+            axisFixtrueRight.AxisLeftNegativeLimit += (s, e) => rightZAtNegativeLimit = false;
             string[] fixtrueNames = { "Y", "X", "Y1", "X1" };
             CardAxis9014[] fixtruesLeft = { fixtrueLeft1, fixtrueLeft2, fixtrueLeft3, fixtrueLeft4 };
             CardAxis9014[] fixtruesRight = { fixtrueRight1, fixtrueRight2, fixtrueRight3, fixtrueRight4 };
             for (int i = 0; i < 4; i++)
             {
                 string name = fixtrueNames[i];
-                fixtruesLeft[i].AxisLimit += (s, e) => { aflXY = false; lbLimit.Text = "左" + name + "夹具到达限位！"; };
-                fixtruesRight[i].AxisLimit += (s, e) => { afrXY = false; lbLimit.Text = "右" + name + "夹具到达限位！"; };
+                fixtruesLeft[i].AxisLimit += (s, e) => { leftFixturesOffLimit = false; lbLimit.Text = "左" + name + "夹具到达限位！"; };
+                fixtruesRight[i].AxisLimit += (s, e) => { rightFixturesOffLimit = false; lbLimit.Text = "右" + name + "夹具到达限位！"; };
             }
-            fixtrueLeft1.AxisLeftLimit += (s, e) => aflXY = true;
-            fixtrueRight1.AxisLeftLimit += (s, e) => afrXY = true;
+            fixtrueLeft1.AxisLeftLimit += (s, e) => leftFixturesOffLimit = true;
+            fixtrueRight1.AxisLeftLimit += (s, e) => rightFixturesOffLimit = true;
         }
 
-        private bool aflZ = false, aflXY = false, afrZ = false, afrXY = false;
-        private bool aflZn = false, afrZn = false;//Z轴是否停在负限位
+        private bool leftZOffLimit = false, leftFixturesOffLimit = false, rightZOffLimit = false, rightFixturesOffLimit = false;
+        private bool leftZAtNegativeLimit = false, rightZAtNegativeLimit = false;//Z轴是否停在负限位
         private void CenterOffsetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CenterOffsetForm offsetForm = new CenterOffsetForm();
@@ -668,14 +668,14 @@ namespace 四光束熔接系统
                 }
 
                 //加载默认熔接程序
-                string programPath1 = @"400-400.xml";
+                string programName = @"400-400.xml";
                 // The default program must exist in the program folder. FileMode.Open throws if it
                 // does not.
-                FileStream fileStream1 = new FileStream(programPath + @"\" + programPath1, System.IO.FileMode.Open);
+                FileStream fileStream1 = new FileStream(programPath + @"\" + programName, System.IO.FileMode.Open);
                 XmlSerializer xmls1 = new XmlSerializer(regular_weldProgarm.GetType());
                 regular_weldProgarm = (WeldProgarm)xmls1.Deserialize(fileStream1);
                 fileStream1.Close();
-                tbProgramName.Text = programPath1;
+                tbProgramName.Text = programName;
                 // The program is parsed into the screen fields only when it has exactly 81 steps.
                 // Any other count leaves the fields unchanged, and the fixed indices below would
                 // not hold.

@@ -158,7 +158,6 @@ namespace 四光束熔接系统
             {
                 return;
             }
-            object temp = WeldCommandList.Items[select_command];
             //根据选择的指令进行添加
             double advance_dist = 0, advance_speed = 0;
             double laserPower = 0, dwellTime = 0;
@@ -170,7 +169,7 @@ namespace 四光束熔接系统
             bool tensionSwitch = false;
             double tensionLimit = 0;
             // A non-string item gives null, which falls through to default.
-            string s = temp as string;
+            string s = WeldCommandList.Items[select_command] as string;
             switch (s)
             {
                 case "左推进":
@@ -234,9 +233,9 @@ namespace 四光束熔接系统
                     break;
                 case "激光设置":
                     laserPower = Convert.ToDouble(WeldSet.Rows[0].Cells[1].Value);
-                    ChangeLaser chaser = new ChangeLaser() { LaserPower = laserPower };
-                    select_weldProgarm.ProgramSteps.Add(chaser);
-                    WeldStepList.Items.Add(chaser.commandName);
+                    ChangeLaser changeLaser = new ChangeLaser() { LaserPower = laserPower };
+                    select_weldProgarm.ProgramSteps.Add(changeLaser);
+                    WeldStepList.Items.Add(changeLaser.commandName);
                     break;
                 case "设置间距":
                     space = Convert.ToDouble(WeldSet.Rows[0].Cells[1].Value);
@@ -502,9 +501,9 @@ namespace 四光束熔接系统
                         WeldStepList.Items.Insert(index, cl.commandName);
                         break;
                     case "激光设置":
-                        ChangeLaser chaser = new ChangeLaser();
-                        select_weldProgarm.ProgramSteps.Insert(index, chaser);
-                        WeldStepList.Items.Insert(index, chaser.commandName);
+                        ChangeLaser changeLaser = new ChangeLaser();
+                        select_weldProgarm.ProgramSteps.Insert(index, changeLaser);
+                        WeldStepList.Items.Insert(index, changeLaser.commandName);
                         break;
                     case "设置间距":
                         SetSpace setSpace = new SetSpace();
@@ -607,8 +606,8 @@ namespace 四光束熔接系统
             // A drop-down cell holding "True" and "False" replaces the text cell of the tension
             // switch row, so the switch can only take those two strings. It starts at "False".
             DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
-            string[] choostStr = { "True", "False" };
-            cell.DataSource = choostStr;
+            string[] switchValues = { "True", "False" };
+            cell.DataSource = switchValues;
             cell.Value = "False";
 
             int opIndex = WeldCommandList.SelectedIndex;
@@ -761,21 +760,21 @@ namespace 四光束熔接系统
                 {
                     try
                     {
-                        double volatge = Convert.ToDouble(WeldSet.CurrentCell.Value);
-                        if (volatge > 90 || volatge < 0)
+                        double tensionLimit = Convert.ToDouble(WeldSet.CurrentCell.Value);
+                        if (tensionLimit > 90 || tensionLimit < 0)
                         {
                             MessageBox.Show("拉力监测取值范围为0-90，请重新输入！");
-                            volatge = 0;
+                            tensionLimit = 0;
                         }
                         else
                         {
-                            volatge = Math.Round(volatge);
+                            tensionLimit = Math.Round(tensionLimit);
                         }
                         // Mono raises CellValueChanged for an unchanged value too, so only a
                         // changed value is written back.
-                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != volatge)
+                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != tensionLimit)
                         {
-                            WeldSet.CurrentCell.Value = volatge;
+                            WeldSet.CurrentCell.Value = tensionLimit;
                         }
                     }
                     catch (Exception)
@@ -794,21 +793,21 @@ namespace 四光束熔接系统
                 {
                     try
                     {
-                        double volatge = Convert.ToDouble(WeldSet.CurrentCell.Value);
-                        if (volatge > 90 || volatge < 0)
+                        double tensionLimit = Convert.ToDouble(WeldSet.CurrentCell.Value);
+                        if (tensionLimit > 90 || tensionLimit < 0)
                         {
                             MessageBox.Show("拉力监测取值范围为0-90，请重新输入！");
-                            volatge = 0;
+                            tensionLimit = 0;
                         }
                         else
                         {
-                            volatge = Math.Round(volatge);
+                            tensionLimit = Math.Round(tensionLimit);
                         }
                         // Mono raises CellValueChanged for an unchanged value too, so only a
                         // changed value is written back.
-                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != volatge)
+                        if (Convert.ToDouble(WeldSet.CurrentCell.Value) != tensionLimit)
                         {
-                            WeldSet.CurrentCell.Value = volatge;
+                            WeldSet.CurrentCell.Value = tensionLimit;
                         }
                     }
                     catch (Exception)
@@ -881,7 +880,7 @@ namespace 四光束熔接系统
                         select_weldProgarm.ProgramSteps.Insert(opIndex, ol);
                         break;
                     case "激光设置":
-                        ChangeLaser chaser = (select_weldProgarm.ProgramSteps[opIndex] as ChangeLaser);
+                        ChangeLaser changeLaser = (select_weldProgarm.ProgramSteps[opIndex] as ChangeLaser);
                         double power1 = Convert.ToDouble(WeldSet.Rows[0].Cells[1].Value);
                         if (power1 > 90 || power1 < 0)
                         {
@@ -893,9 +892,9 @@ namespace 四光束熔接系统
                         {
                             power1 = Math.Round(power1, 1);
                         }
-                        chaser.LaserPower = power1;
+                        changeLaser.LaserPower = power1;
                         select_weldProgarm.ProgramSteps.RemoveAt(opIndex);
-                        select_weldProgarm.ProgramSteps.Insert(opIndex, chaser);
+                        select_weldProgarm.ProgramSteps.Insert(opIndex, changeLaser);
                         break;
                     case "设置间距":
                         SetSpace ss = (select_weldProgarm.ProgramSteps[opIndex] as SetSpace);
@@ -1009,8 +1008,8 @@ namespace 四光束熔接系统
                 filling = true;
                 WeldSet.Rows.Clear();
                 DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
-                string[] choostStr = { "True", "False" };
-                cell.DataSource = choostStr;
+                string[] switchValues = { "True", "False" };
+                cell.DataSource = switchValues;
                 switch (commandName)
                 {
                     case "左推进":

@@ -96,8 +96,8 @@ namespace 四光束熔接系统.Tests
                     Assert.Equal(centre, App.Ui(() => zxx.Checked));
                     foreach (CameraPreview p in new[] { X, Y })
                     {
-                        Assert.Equal(grid, App.Get<bool>("checkState1", p));
-                        Assert.Equal(centre, App.Get<bool>("checkState2", p));
+                        Assert.Equal(grid, App.Get<bool>("showGrid", p));
+                        Assert.Equal(centre, App.Get<bool>("showCenterLine", p));
                     }
                     App.WaitUntil(() => Overlay(Shot(X)) == (grid, centre));
                 }
