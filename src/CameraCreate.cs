@@ -1,5 +1,4 @@
 using System;
-using PixelFormat = DVPCameraType.dvpPixelFormat;
 
 namespace 四光束熔接系统
 {
@@ -94,28 +93,26 @@ namespace 四光束熔接系统
         public void OpenCloseAe(int aeOperation)
         {
             // The int is cast without a range check and passed straight to the SDK.
-            DVPCameraType.dvpAeOperation ae_operation = (DVPCameraType.dvpAeOperation)aeOperation;
-            DVPCameraType.DVPCamera.dvpSetAeOperation(cameraHandle, ae_operation );
+            DVPCameraType.DVPCamera.dvpSetAeOperation(cameraHandle, (DVPCameraType.dvpAeOperation)aeOperation);
         }
         public DVPCameraType.dvpAeOperation GetAeOperation()
         {
             // The local is initialised so it can be passed by ref. If the SDK does not write it,
             // the default enum value is returned.
-            DVPCameraType.dvpAeOperation ae_operation = new DVPCameraType.dvpAeOperation(); ;
+            DVPCameraType.dvpAeOperation ae_operation = new DVPCameraType.dvpAeOperation();
             DVPCameraType.DVPCamera.dvpGetAeOperation(cameraHandle, ref ae_operation);
             return ae_operation;
         }
 
         public DVPCameraType.dvpAeMode GetAeMode()
         {
-            DVPCameraType.dvpAeMode ae_model = new DVPCameraType.dvpAeMode();
-            DVPCameraType.DVPCamera.dvpGetAeMode(cameraHandle, ref ae_model);
-            return ae_model;
+            DVPCameraType.dvpAeMode aeMode = new DVPCameraType.dvpAeMode();
+            DVPCameraType.DVPCamera.dvpGetAeMode(cameraHandle, ref aeMode);
+            return aeMode;
         }
         public void SetAeMode(int mode)
         {
-            DVPCameraType.dvpAeMode aeModel = (DVPCameraType.dvpAeMode)mode;
-            DVPCameraType.DVPCamera.dvpSetAeMode(cameraHandle, aeModel);
+            DVPCameraType.DVPCamera.dvpSetAeMode(cameraHandle, (DVPCameraType.dvpAeMode)mode);
         }
 
         public int GetAeTarget()
@@ -149,8 +146,7 @@ namespace 四光束熔接系统
         }
         public void SetAntiFlick(int flick)
         {
-            DVPCameraType.dvpAntiFlick antiflick = (DVPCameraType.dvpAntiFlick)flick;
-            DVPCameraType.DVPCamera.dvpSetAntiFlick(cameraHandle, antiflick);
+            DVPCameraType.DVPCamera.dvpSetAntiFlick(cameraHandle, (DVPCameraType.dvpAntiFlick)flick);
         }
 
         public double GetExposure()

@@ -144,7 +144,7 @@ namespace 四光束熔接系统
             // give 31999, the track bar maximum.
             decimal val = ms * 1000 + us;
             trackBarAeTime.Value = Convert.ToInt32(val);
-            camera.SetExposure(((double)val));
+            camera.SetExposure((double)val);
         }
 
         private void nudAeUs_ValueChanged(object sender, EventArgs e)
@@ -153,7 +153,7 @@ namespace 四光束熔接系统
             decimal us = nudAeUs.Value;
             decimal val = ms * 1000 + us;
             trackBarAeTime.Value = Convert.ToInt32(val);
-            camera.SetExposure(((double)val));
+            camera.SetExposure((double)val);
         }
 
         private void trackBarAeTime_ValueChanged(object sender, EventArgs e)
@@ -163,8 +163,8 @@ namespace 四光束熔接系统
             int us = val % 1000;
             // Each assignment re-enters the box handlers, so the camera may receive several
             // exposure writes before it settles on val.
-            nudAeMs.Value = (decimal)ms;
-            nudAeUs.Value = (decimal)us;
+            nudAeMs.Value = ms;
+            nudAeUs.Value = us;
             camera.SetExposure(val);
         }
 

@@ -294,9 +294,8 @@ namespace 四光束熔接系统
         /// </summary>
         public void SetAllDo()
         {
-            int returnVal;
             // Every bit is written 1, which with the inverted outputs of SetDo switches all off.
-            returnVal = mc.GT_SetDo(12, 0xffff);
+            mc.GT_SetDo(12, 0xffff);
         }
         /// <summary>
         /// 按位输出

@@ -34,10 +34,6 @@ namespace DVPCameraType
         STREAM_EVENT_FRAME_THREAD = 0,
     }
 
-    public enum dvpPixelFormat
-    {
-    }
-
     public enum dvpAeOperation
     {
         AE_OP_OFF = 0,
