@@ -74,8 +74,8 @@ namespace 四光束熔接系统
             // Number of 200-unit grid steps across the frame. E.g. width 1280 and lens 4:
             // 1280*2/4/200 = 3.2 steps, so wp = 640/3.2 = 200 control pixels per step, and the
             // loops draw i = -1..1.
-            double cw = _frame.iWidth * 2.0 / WeldForm.lens / 200;//网格的半径，视频与预览窗口缩放比由200清晰度确定，2为确定值。为比例尺之间的对应关系
-            double ch = _frame.iHeight * 2.0 / WeldForm.lens / 200;//同上
+            double cw = _frame.iWidth * WeldForm.pixelSize / WeldForm.lens / 200;//网格的半径，视频与预览窗口缩放比由200清晰度确定，pixelSize为确定值。为比例尺之间的对应关系
+            double ch = _frame.iHeight * WeldForm.pixelSize / WeldForm.lens / 200;//同上
 
             float wp = (float)(Size.Width / cw);//x方向上单位区间间隔的像素数
             float hp = (float)(Size.Height / ch);//y方向上单位区间间隔的像素数

@@ -287,8 +287,8 @@ namespace 四光束熔接系统
             // previous step.
             Thread.Sleep(500);
             //Get FOV
-            double leftFibDistX = WeldForm.cameraPreviewX.fiberLeft[0] * 2 / WeldForm.lens;
-            double rightFibDistX = WeldForm.cameraPreviewX.fiberRight[0] * 2 / WeldForm.lens;
+            double leftFibDistX = WeldForm.cameraPreviewX.fiberLeft[0] * WeldForm.pixelSize / WeldForm.lens;
+            double rightFibDistX = WeldForm.cameraPreviewX.fiberRight[0] * WeldForm.pixelSize / WeldForm.lens;
             //Distance 
             double leftDist = (leftFibDistX + Space / 2) / 1000;
             double rightDist = (Space / 2 - rightFibDistX) / 1000;
@@ -467,19 +467,19 @@ namespace 四光束熔接系统
             Thread.Sleep(500);
             //TC Camera FOV
             double[] fibLeftTCCamera = new double[2];
-            fibLeftTCCamera[0] = WeldForm.cameraPreviewX.fiberLeft[0] * 2 / WeldForm.lens;
-            // The second coordinate has its sign flipped after the same *2 / lens scaling.
-            fibLeftTCCamera[1] = -WeldForm.cameraPreviewX.fiberLeft[1] * 2 / WeldForm.lens;
+            fibLeftTCCamera[0] = WeldForm.cameraPreviewX.fiberLeft[0] * WeldForm.pixelSize / WeldForm.lens;
+            // The second coordinate has its sign flipped after the same pixelSize / lens scaling.
+            fibLeftTCCamera[1] = -WeldForm.cameraPreviewX.fiberLeft[1] * WeldForm.pixelSize / WeldForm.lens;
             //FF Camera FOV
             double[] fibLeftFFCamera = new double[2];
-            fibLeftFFCamera[0] = WeldForm.cameraPreviewY.fiberLeft[0] * 2 / WeldForm.lens;
-            fibLeftFFCamera[1] = -WeldForm.cameraPreviewY.fiberLeft[1] * 2 / WeldForm.lens;
+            fibLeftFFCamera[0] = WeldForm.cameraPreviewY.fiberLeft[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibLeftFFCamera[1] = -WeldForm.cameraPreviewY.fiberLeft[1] * WeldForm.pixelSize / WeldForm.lens;
             //Distance xyz
             double distZ = (fibLeftTCCamera[0] - PositionZ) / 1000;
             // X is scaled by 4 and Y by 2 into whole fixture steps. Convert.ToInt32 rounds halves
             // to even, e.g. 2.5 becomes 2.
-            int distX = Convert.ToInt32((PositionX - fibLeftTCCamera[1])*4);
-            int distY = Convert.ToInt32((PositionY - fibLeftFFCamera[1])*2);
+            int distX = Convert.ToInt32((PositionX - fibLeftTCCamera[1]) * WeldForm.distToPos2);
+            int distY = Convert.ToInt32((PositionY - fibLeftFFCamera[1]) * WeldForm.distToPos);
             //Move 光纤Z
             WeldForm.axisFixtrueLeft.PointMove(distZ);         
             //Move 光纤X
@@ -523,18 +523,18 @@ namespace 四光束熔接系统
             Thread.Sleep(500);
             //TC Camera FOV
             double[] fibRightTCCamera = new double[2];
-            fibRightTCCamera[0] = WeldForm.cameraPreviewX.fiberRight[0] * 2 / WeldForm.lens;
-            fibRightTCCamera[1] = -WeldForm.cameraPreviewX.fiberRight[1] * 2 / WeldForm.lens;
+            fibRightTCCamera[0] = WeldForm.cameraPreviewX.fiberRight[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibRightTCCamera[1] = -WeldForm.cameraPreviewX.fiberRight[1] * WeldForm.pixelSize / WeldForm.lens;
             //FF Camera FOV
             double[] fibRightFFCamera = new double[2];
-            fibRightFFCamera[0] = WeldForm.cameraPreviewY.fiberRight[0] * 2 / WeldForm.lens;
-            fibRightFFCamera[1] = -WeldForm.cameraPreviewY.fiberRight[1] * 2 / WeldForm.lens;
+            fibRightFFCamera[0] = WeldForm.cameraPreviewY.fiberRight[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibRightFFCamera[1] = -WeldForm.cameraPreviewY.fiberRight[1] * WeldForm.pixelSize / WeldForm.lens;
             //Distance xyz
             double distZ = (PositionZ - fibRightTCCamera[0]) / 1000;
-            int distX = Convert.ToInt32((PositionX - fibRightTCCamera[1]) * 4);
+            int distX = Convert.ToInt32((PositionX - fibRightTCCamera[1]) * WeldForm.distToPos2);
             // For Y the right side uses measured minus target, the opposite order from the left
             // side.
-            int distY = Convert.ToInt32((fibRightFFCamera[1] - PositionY) * 2);
+            int distY = Convert.ToInt32((fibRightFFCamera[1] - PositionY) * WeldForm.distToPos);
             //Move 光纤Z
             WeldForm.axisFixtrueRight.PointMove(distZ);
             //Move 光纤X
@@ -578,31 +578,31 @@ namespace 四光束熔接系统
             Thread.Sleep(500);
             //TC Camera FOV
             double[] fibLeftTCCamera = new double[2];
-            fibLeftTCCamera[0] = WeldForm.cameraPreviewX.fiberLeft[0] * 2 / WeldForm.lens;
-            fibLeftTCCamera[1] = -WeldForm.cameraPreviewX.fiberLeft[1] * 2 / WeldForm.lens;
+            fibLeftTCCamera[0] = WeldForm.cameraPreviewX.fiberLeft[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibLeftTCCamera[1] = -WeldForm.cameraPreviewX.fiberLeft[1] * WeldForm.pixelSize / WeldForm.lens;
             //FF Camera FOV
             double[] fibLeftFFCamera = new double[2];
-            fibLeftFFCamera[0] = WeldForm.cameraPreviewY.fiberLeft[0] * 2 / WeldForm.lens;
-            fibLeftFFCamera[1] = -WeldForm.cameraPreviewY.fiberLeft[1] * 2 / WeldForm.lens;           
+            fibLeftFFCamera[0] = WeldForm.cameraPreviewY.fiberLeft[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibLeftFFCamera[1] = -WeldForm.cameraPreviewY.fiberLeft[1] * WeldForm.pixelSize / WeldForm.lens;           
             //Distance xyz
             double distLeftZ = (fibLeftTCCamera[0] - LeftPositionZ) / 1000;
-            int distLeftX = Convert.ToInt32((LeftPositionX - fibLeftTCCamera[1]) * 4);
-            int distLeftY = Convert.ToInt32((LeftPositionY - fibLeftFFCamera[1]) * 2);
+            int distLeftX = Convert.ToInt32((LeftPositionX - fibLeftTCCamera[1]) * WeldForm.distToPos2);
+            int distLeftY = Convert.ToInt32((LeftPositionY - fibLeftFFCamera[1]) * WeldForm.distToPos);
 
             //TC Camera FOV
             double[] fibRightTCCamera = new double[2];
-            fibRightTCCamera[0] = WeldForm.cameraPreviewX.fiberRight[0] * 2 / WeldForm.lens;
-            fibRightTCCamera[1] = -WeldForm.cameraPreviewX.fiberRight[1] * 2 / WeldForm.lens;
+            fibRightTCCamera[0] = WeldForm.cameraPreviewX.fiberRight[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibRightTCCamera[1] = -WeldForm.cameraPreviewX.fiberRight[1] * WeldForm.pixelSize / WeldForm.lens;
             //FF Camera FOV
             double[] fibRightFFCamera = new double[2];
-            fibRightFFCamera[0] = WeldForm.cameraPreviewY.fiberRight[0] * 2 / WeldForm.lens;
-            fibRightFFCamera[1] = -WeldForm.cameraPreviewY.fiberRight[1] * 2 / WeldForm.lens;
+            fibRightFFCamera[0] = WeldForm.cameraPreviewY.fiberRight[0] * WeldForm.pixelSize / WeldForm.lens;
+            fibRightFFCamera[1] = -WeldForm.cameraPreviewY.fiberRight[1] * WeldForm.pixelSize / WeldForm.lens;
             //Distance xyz
             double distRightZ = (RightPositionZ - fibRightTCCamera[0]) / 1000;
-            int distRightX = Convert.ToInt32((RightPositionX - fibRightTCCamera[1]) * 4);
+            int distRightX = Convert.ToInt32((RightPositionX - fibRightTCCamera[1]) * WeldForm.distToPos2);
             // The same formulas as LeftFiberPosition and RightFiberPosition. All six moves are
             // started before waiting.
-            int distRightY = Convert.ToInt32((fibRightFFCamera[1] - RightPositionY) * 2);
+            int distRightY = Convert.ToInt32((fibRightFFCamera[1] - RightPositionY) * WeldForm.distToPos);
 
             //Move 光纤Z
             WeldForm.axisFixtrueLeft.PointMove(distLeftZ);

@@ -11,7 +11,7 @@ namespace 四光束熔接系统
     {
         /// <summary>
         /// Runs on every tick while the lighting is on. It turns camera results into labels in
-        /// display units. Both cameras share the same scale: pixels * 2 / lens.
+        /// display units. Both cameras share the same scale: pixels * pixelSize / lens.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -29,10 +29,10 @@ namespace 四光束熔接系统
             if (cameraPreviewX.fCount == 2)
             {
                 double[] fiberLeftPos = new double[2];
-                fiberLeftPos[0] = System.Math.Round(cameraPreviewX.fiberLeft[0] * 2 / lens);
+                fiberLeftPos[0] = System.Math.Round(cameraPreviewX.fiberLeft[0] * pixelSize / lens);
                 // The second coordinate is negated before display. A raw value of 10 px with lens
                 // 4 shows as -5.
-                fiberLeftPos[1] = System.Math.Round(-cameraPreviewX.fiberLeft[1] * 2 / lens);
+                fiberLeftPos[1] = System.Math.Round(-cameraPreviewX.fiberLeft[1] * pixelSize / lens);
                 lbLeftPosZ.Text = string.Format("{0}", fiberLeftPos[0]);
                 lbLeftPosX.Text = string.Format("{0}", fiberLeftPos[1]);
                 double angle = System.Math.Round(cameraPreviewX.angleLeft, 1);
@@ -41,26 +41,26 @@ namespace 四光束熔接系统
                 float[] leftEndFace = new float[4];
                 // End-face coordinates are indexes 0..1 and 2..3. They are scaled and sign-flipped
                 // the same way as the fiber position.
-                leftEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[0] * 2 / lens);
-                leftEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[1] * 2 / lens);
-                leftEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[2] * 2 / lens);
-                leftEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[3] * 2 / lens);
+                leftEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[0] * pixelSize / lens);
+                leftEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[1] * pixelSize / lens);
+                leftEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceLeft[2] * pixelSize / lens);
+                leftEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceLeft[3] * pixelSize / lens);
                 label31.Text = string.Format("({0}, {1})", leftEndFace[0], leftEndFace[1]);
                 label33.Text = string.Format("({0}, {1})", leftEndFace[2], leftEndFace[3]);
 
                 double[] fiberRightPos = new double[2];
-                fiberRightPos[0] = System.Math.Round(cameraPreviewX.fiberRight[0] * 2 / lens);
-                fiberRightPos[1] = System.Math.Round(-cameraPreviewX.fiberRight[1] * 2 / lens);
+                fiberRightPos[0] = System.Math.Round(cameraPreviewX.fiberRight[0] * pixelSize / lens);
+                fiberRightPos[1] = System.Math.Round(-cameraPreviewX.fiberRight[1] * pixelSize / lens);
                 lbRightPosZ.Text = string.Format("{0}", fiberRightPos[0]);
                 lbRightPosX.Text = string.Format("{0}", fiberRightPos[1]);
                 angle = System.Math.Round(cameraPreviewX.angleRight, 1);
                 lbAngleRightX.Text = string.Format("{0}°", angle);
 
                 float[] rightEndFace = new float[4];
-                rightEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceRight[0] * 2 / lens);
-                rightEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[1] * 2 / lens);
-                rightEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceRight[2] * 2 / lens);
-                rightEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[3] * 2 / lens);
+                rightEndFace[0] = (float)System.Math.Round(cameraPreviewX.endFaceRight[0] * pixelSize / lens);
+                rightEndFace[1] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[1] * pixelSize / lens);
+                rightEndFace[2] = (float)System.Math.Round(cameraPreviewX.endFaceRight[2] * pixelSize / lens);
+                rightEndFace[3] = (float)System.Math.Round(-cameraPreviewX.endFaceRight[3] * pixelSize / lens);
                 // label32 shows indexes 2..3 and label34 shows indexes 0..1 of the right end face.
                 // This is the reverse of the left-side pair.
                 label32.Text = string.Format("({0}, {1})", rightEndFace[2], rightEndFace[3]);
@@ -84,8 +84,8 @@ namespace 四光束熔接系统
                 if (cameraPreviewX.leftOrRight == 0)
                 {
                     double[] fiberPos = new double[2];
-                    fiberPos[0] = System.Math.Round(cameraPreviewX.fiberLeft[0] * 2 / lens);
-                    fiberPos[1] = System.Math.Round(-cameraPreviewX.fiberLeft[1] * 2 / lens);
+                    fiberPos[0] = System.Math.Round(cameraPreviewX.fiberLeft[0] * pixelSize / lens);
+                    fiberPos[1] = System.Math.Round(-cameraPreviewX.fiberLeft[1] * pixelSize / lens);
                     lbLeftPosZ.Text = string.Format("{0}", fiberPos[0]);
                     lbLeftPosX.Text = string.Format("{0}", fiberPos[1]);
                     double angle = System.Math.Round(cameraPreviewX.angleLeft, 1);
@@ -104,8 +104,8 @@ namespace 四光束熔接系统
                     lbAngleLeftX.Text = "";
 
                     double[] fiberPos = new double[2];
-                    fiberPos[0] = System.Math.Round(cameraPreviewX.fiberRight[0] * 2 / lens);
-                    fiberPos[1] = System.Math.Round(-cameraPreviewX.fiberRight[1] * 2 / lens);
+                    fiberPos[0] = System.Math.Round(cameraPreviewX.fiberRight[0] * pixelSize / lens);
+                    fiberPos[1] = System.Math.Round(-cameraPreviewX.fiberRight[1] * pixelSize / lens);
                     lbRightPosZ.Text = string.Format("{0}", fiberPos[0]);
                     lbRightPosX.Text = string.Format("{0}", fiberPos[1]);
                     double angle = System.Math.Round(cameraPreviewX.angleRight, 1);
@@ -117,15 +117,15 @@ namespace 四光束熔接系统
             if (cameraPreviewY.fCount == 2)
             {
                 double[] fiberLeftPos = new double[2];
-                fiberLeftPos[0] = System.Math.Round(cameraPreviewY.fiberLeft[0] * 2 / lens);
-                fiberLeftPos[1] = System.Math.Round(-cameraPreviewY.fiberLeft[1] * 2 / lens);
+                fiberLeftPos[0] = System.Math.Round(cameraPreviewY.fiberLeft[0] * pixelSize / lens);
+                fiberLeftPos[1] = System.Math.Round(-cameraPreviewY.fiberLeft[1] * pixelSize / lens);
                 lbLeftPosY.Text = string.Format("{0}", fiberLeftPos[1]);
                 double angle = System.Math.Round(cameraPreviewY.angleLeft, 1);
                 lbAngleLeftY.Text = string.Format("{0}°", angle);
 
                 double[] fiberRightPos = new double[2];
-                fiberRightPos[0] = System.Math.Round(cameraPreviewY.fiberRight[0] * 2 / lens);
-                fiberRightPos[1] = System.Math.Round(-cameraPreviewY.fiberRight[1] * 2 / lens);
+                fiberRightPos[0] = System.Math.Round(cameraPreviewY.fiberRight[0] * pixelSize / lens);
+                fiberRightPos[1] = System.Math.Round(-cameraPreviewY.fiberRight[1] * pixelSize / lens);
                 lbRightPosY.Text = string.Format("{0}", fiberRightPos[1]);
                 angle = System.Math.Round(cameraPreviewY.angleRight, 1);
                 lbAngleRightY.Text = string.Format("{0}°", angle);
@@ -144,8 +144,8 @@ namespace 四光束熔接系统
                 if (cameraPreviewY.leftOrRight == 0)
                 {
                     double[] fiberPos = new double[2];
-                    fiberPos[0] = System.Math.Round(cameraPreviewY.fiberLeft[0] * 2 / lens);
-                    fiberPos[1] = System.Math.Round(-cameraPreviewY.fiberLeft[1] * 2 / lens);
+                    fiberPos[0] = System.Math.Round(cameraPreviewY.fiberLeft[0] * pixelSize / lens);
+                    fiberPos[1] = System.Math.Round(-cameraPreviewY.fiberLeft[1] * pixelSize / lens);
                     lbLeftPosY.Text = string.Format("{0}", fiberPos[1]);
                     double angle = System.Math.Round(cameraPreviewY.angleLeft, 1);
                     lbAngleLeftY.Text = string.Format("{0}°", angle);
@@ -161,8 +161,8 @@ namespace 四光束熔接系统
                     lbAngleLeftY.Text = "";
 
                     double[] fiberPos = new double[2];
-                    fiberPos[0] = System.Math.Round(cameraPreviewY.fiberRight[0] * 2 / lens);
-                    fiberPos[1] = System.Math.Round(-cameraPreviewY.fiberRight[1] * 2 / lens);
+                    fiberPos[0] = System.Math.Round(cameraPreviewY.fiberRight[0] * pixelSize / lens);
+                    fiberPos[1] = System.Math.Round(-cameraPreviewY.fiberRight[1] * pixelSize / lens);
                     lbRightPosY.Text = string.Format("{0}", fiberPos[1]);
                     double angle = System.Math.Round(cameraPreviewY.angleRight, 1);
                     lbAngleRightY.Text = string.Format("{0}°", angle);
@@ -498,14 +498,14 @@ namespace 四光束熔接系统
             // Moves the left X and Y holders by the offset the two cameras measure. The X view
             // gives X and the Y view gives Y.
             double[] fiberLeftPos = new double[2];
-            fiberLeftPos[0] = cameraPreviewX.fiberLeft[0] * 2 / lens;
-            fiberLeftPos[1] = cameraPreviewX.fiberLeft[1] * 2 / lens;
-            double[] fiberLeftPosY = new double[2] { cameraPreviewY.fiberLeft[0] * 2 / lens , cameraPreviewY.fiberLeft[1] * 2 / lens };
+            fiberLeftPos[0] = cameraPreviewX.fiberLeft[0] * pixelSize / lens;
+            fiberLeftPos[1] = cameraPreviewX.fiberLeft[1] * pixelSize / lens;
+            double[] fiberLeftPosY = new double[2] { cameraPreviewY.fiberLeft[0] * pixelSize / lens , cameraPreviewY.fiberLeft[1] * pixelSize / lens };
 
             // X uses 4 counts per unit and Y uses 2. For example, an offset of 10 moves X by 40
             // counts and Y by 20 counts.
-            int posLeftX = Convert.ToInt32(fiberLeftPos[1] * 4); // 丝杆导程=0.25mm
-            int posLeftY = Convert.ToInt32(fiberLeftPosY[1] * 2);
+            int posLeftX = Convert.ToInt32(fiberLeftPos[1] * distToPos2); // 丝杆导程=0.25mm
+            int posLeftY = Convert.ToInt32(fiberLeftPosY[1] * distToPos);
 
             fixtrueLeft2.Move(0, posLeftX, 1000);
             fixtrueLeft1.Move(0, posLeftY, 1000);
@@ -514,16 +514,16 @@ namespace 四光束熔接系统
         public static void RightAlignXY(double space = 0)
         {
             double[] fiberRightPos = new double[2];
-            fiberRightPos[0] = cameraPreviewX.fiberRight[0] * 2 / lens;
-            fiberRightPos[1] = cameraPreviewX.fiberRight[1] * 2 / lens;
+            fiberRightPos[0] = cameraPreviewX.fiberRight[0] * pixelSize / lens;
+            fiberRightPos[1] = cameraPreviewX.fiberRight[1] * pixelSize / lens;
             double[] fiberRightPosY = new double[2];
-            fiberRightPosY[0] = cameraPreviewY.fiberRight[0] * 2 / lens;
-            fiberRightPosY[1] = cameraPreviewY.fiberRight[1] * 2 / lens;
+            fiberRightPosY[0] = cameraPreviewY.fiberRight[0] * pixelSize / lens;
+            fiberRightPosY[1] = cameraPreviewY.fiberRight[1] * pixelSize / lens;
 
-            int posRightX = Convert.ToInt32(fiberRightPos[1] * 4);
+            int posRightX = Convert.ToInt32(fiberRightPos[1] * distToPos2);
             // The right Y move is negated relative to the left, so that a positive measured offset
             // drives both sides toward the axis.
-            int posRightY = -Convert.ToInt32(fiberRightPosY[1] * 2);
+            int posRightY = -Convert.ToInt32(fiberRightPosY[1] * distToPos);
 
             fixtrueRight2.Move(0, posRightX, 1000);
             fixtrueRight1.Move(0, posRightY, 1000);
@@ -547,8 +547,8 @@ namespace 四光束熔接系统
 
             // The offset is scaled by 1000 and then by 2 counts. The 0.770 from 0.5° becomes about
             // 1540 counts.
-            int posLeftX1 = Convert.ToInt32(disX * 1000 * 2);
-            int posLeftY1 = Convert.ToInt32(disY * 1000 * 2);
+            int posLeftX1 = Convert.ToInt32(disX * 1000 * distToPos);
+            int posLeftY1 = Convert.ToInt32(disY * 1000 * distToPos);
 
             fixtrueLeft4.Move(0, posLeftX1, 1000);
             fixtrueLeft3.Move(0, posLeftY1, 1000);
@@ -564,8 +564,8 @@ namespace 四光束熔接系统
             double disX = xLength * Math.Tan(angleRightX * Math.PI / 180);
             double disY = yLength * Math.Tan(angleRightY * Math.PI / 180);
 
-            int posRightX1 = Convert.ToInt32(disX * 1000 * 2);
-            int posRightY1 = Convert.ToInt32(disY * 1000 * 2);
+            int posRightX1 = Convert.ToInt32(disX * 1000 * distToPos);
+            int posRightY1 = Convert.ToInt32(disY * 1000 * distToPos);
 
             // Both right tilt moves are negated relative to the left side, which mirrors it.
             fixtrueRight4.Move(0, -posRightX1, 1000);
@@ -607,7 +607,7 @@ namespace 四光束熔接系统
         {
             // Manual X uses the same 4-count factor as automatic alignment. The Y and tilt entries
             // use 2 counts.
-            int posX = Convert.ToInt32(Convert.ToDouble(tbLeftX.Text) * 4);
+            int posX = Convert.ToInt32(Convert.ToDouble(tbLeftX.Text) * distToPos2);
             fixtrueLeft2.Move(0, posX, 1000);
         }
 
@@ -635,7 +635,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteLeftY_Click(object sender, EventArgs e)
         {
-            int posY = Convert.ToInt32(Convert.ToDouble(tbLeftY.Text) * 2);
+            int posY = Convert.ToInt32(Convert.ToDouble(tbLeftY.Text) * distToPos);
             fixtrueLeft1.Move(0, posY, 1000);
         }
 
@@ -661,7 +661,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteLeftX1_Click(object sender, EventArgs e)
         {
-            int posX1 = Convert.ToInt32(Convert.ToDouble(tbLeftX1.Text) * 2);
+            int posX1 = Convert.ToInt32(Convert.ToDouble(tbLeftX1.Text) * distToPos);
             fixtrueLeft4.Move(0, posX1, 1000);
         }
 
@@ -687,7 +687,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteLeftY1_Click(object sender, EventArgs e)
         {
-            int posY1 = Convert.ToInt32(Convert.ToDouble(tbLeftY1.Text) * 2);
+            int posY1 = Convert.ToInt32(Convert.ToDouble(tbLeftY1.Text) * distToPos);
             fixtrueLeft3.Move(0, posY1, 1000);
         }
 
@@ -740,7 +740,7 @@ namespace 四光束熔接系统
         private void btnExcuteRightX_Click(object sender, EventArgs e)
         {
             double posX = Convert.ToDouble(tbRightX.Text);
-            fixtrueRight2.Move(0, Convert.ToInt32(posX * 4), 1000);
+            fixtrueRight2.Move(0, Convert.ToInt32(posX * distToPos2), 1000);
         }
 
         private void btnRightUpX_MouseDown(object sender, MouseEventArgs e)
@@ -765,7 +765,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteRightY_Click(object sender, EventArgs e)
         {
-            int posY = -Convert.ToInt32(Convert.ToDouble(tbRightY.Text) * 2);
+            int posY = -Convert.ToInt32(Convert.ToDouble(tbRightY.Text) * distToPos);
             fixtrueRight1.Move(0, posY, 1000);
         }
 
@@ -793,7 +793,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteRightX1_Click(object sender, EventArgs e)
         {
-            int posX1 = Convert.ToInt32(Convert.ToDouble(tbRightX1.Text) * 2);
+            int posX1 = Convert.ToInt32(Convert.ToDouble(tbRightX1.Text) * distToPos);
             fixtrueRight4.Move(0, posX1, 1000);
         }
 
@@ -819,7 +819,7 @@ namespace 四光束熔接系统
 
         private void btnExcuteRightY1_Click(object sender, EventArgs e)
         {
-            int posY1 = Convert.ToInt32(Convert.ToDouble(tbRightY1.Text) * 2);
+            int posY1 = Convert.ToInt32(Convert.ToDouble(tbRightY1.Text) * distToPos);
             fixtrueRight3.Move(0, posY1, 1000);
         }
 
@@ -850,10 +850,10 @@ namespace 四光束熔接系统
             // -0.02.
             double posLeft = -Convert.ToDouble(tbSpace.Text) / 2;
             double posRight = Convert.ToDouble(tbSpace.Text) / 2;
-            double offsetLeftZ = cameraPreviewX.fiberLeft[0] * 2 / lens - posLeft;
+            double offsetLeftZ = cameraPreviewX.fiberLeft[0] * pixelSize / lens - posLeft;
             // The right offset is target minus measured, the reverse of the left. This is because
             // the two Z axes point in opposite directions.
-            double offsetRightZ = posRight - cameraPreviewX.fiberRight[0] * 2 / lens;
+            double offsetRightZ = posRight - cameraPreviewX.fiberRight[0] * pixelSize / lens;
             double disLeftZ = offsetLeftZ / 1000;
             double disRightZ = offsetRightZ / 1000;
             axisFixtrueLeft.PointMove(disLeftZ);
@@ -924,7 +924,7 @@ namespace 四光束熔接系统
             double fiberLeftZ = Convert.ToDouble(tbLeftPosZ.Text);
             // Moves the left fiber so that its measured Z matches the value entered, in display
             // units.
-            double offsetLeftZ = cameraPreviewX.fiberLeft[0] * 2 / lens - fiberLeftZ;
+            double offsetLeftZ = cameraPreviewX.fiberLeft[0] * pixelSize / lens - fiberLeftZ;
             double disLeftZ = offsetLeftZ / 1000;
             
             axisFixtrueLeft.PointMove(disLeftZ);
@@ -933,7 +933,7 @@ namespace 四光束熔接系统
         private void btnRightPosZ_Click(object sender, EventArgs e)
         {
             double fiberRightZ = Convert.ToDouble(tbRightPosZ.Text);
-            double offsetRightZ = fiberRightZ - cameraPreviewX.fiberRight[0] * 2 / lens;
+            double offsetRightZ = fiberRightZ - cameraPreviewX.fiberRight[0] * pixelSize / lens;
             double disRightZ = offsetRightZ / 1000;
             axisFixtrueRight.PointMove(disRightZ);
         }
