@@ -99,9 +99,9 @@ namespace 四光束熔接系统
         {
             // The local is initialised so it can be passed by ref. If the SDK does not write it,
             // the default enum value is returned.
-            DVPCameraType.dvpAeOperation ae_operation = new DVPCameraType.dvpAeOperation();
-            DVPCameraType.DVPCamera.dvpGetAeOperation(cameraHandle, ref ae_operation);
-            return ae_operation;
+            DVPCameraType.dvpAeOperation aeOperation = new DVPCameraType.dvpAeOperation();
+            DVPCameraType.DVPCamera.dvpGetAeOperation(cameraHandle, ref aeOperation);
+            return aeOperation;
         }
 
         public DVPCameraType.dvpAeMode GetAeMode()
